@@ -99,7 +99,7 @@ namespace IxleDor
 			if(geterr!="")
 			{
 				Process.Start("http://downloads.example/_soft/IXLEDOR/");
-                MessageBox.Show(geterr+"\n\n"+IxleDor.Properties.Resources.Update_BrakWymaganychPlikow);
+                MessageBox.Show(geterr+"\n\n"+global::IxleDor.Properties.Resources.Update_BrakWymaganychPlikow);
 			}
 			
             return list;

@@ -474,7 +474,7 @@ namespace NV
         {
             try
             {
-                if (wpcap == null) wpcap = new dotnetWinpCap();
+                if (wpcap == null) wpcap = new dotnetWinpCap.dotnetWinpCap();
                 // An adapter left open by a previous START is closed before the selected one is
                 // opened.
                 if (wpcap.IsOpen) { wpcap.Close(); } //Zamknięcie otwartego wcześniej interfejsu
@@ -494,7 +494,7 @@ namespace NV
                 // Dodanie event do procedury przechwytywania pakietów
                 if (rcvPack == null)
                 {
-                    rcvPack = new dotnetWinpCap.ReceivePacket(ReceivePacket);
+                    rcvPack = new dotnetWinpCap.dotnetWinpCap.ReceivePacket(ReceivePacket);
                     wpcap.OnReceivePacket += rcvPack;
                 }
 
@@ -889,8 +889,8 @@ namespace NV
             // though the box has no scroll bars.
             rtb.ScrollToCaret();
         }
-        private dotnetWinpCap wpcap = null;           // Instacja biblioteki dotnetWinpCap
-        private dotnetWinpCap.ReceivePacket rcvPack = null;   // Referencja do procedury przechwytywania pakietów
+        private dotnetWinpCap.dotnetWinpCap wpcap = null;           // Instacja biblioteki dotnetWinpCap
+        private dotnetWinpCap.dotnetWinpCap.ReceivePacket rcvPack = null;   // Referencja do procedury przechwytywania pakietów
         private void NV_Sniffer_FormClosed_1(object sender, FormClosedEventArgs e)
         {
             try
@@ -1174,7 +1174,7 @@ namespace NV
                 if (wpcap == null)
                 {
                     // The VarViewer button is enabled only when at least one device was found.
-                    devlist = dotnetWinpCap.FindAllDevs();
+                    devlist = dotnetWinpCap.dotnetWinpCap.FindAllDevs();
                     for (int i = 0; i <= (devlist.Count - 1); i++)
                     {
                         listaInterfejsow.Items.Add(((Device)devlist[i]).winName.ToString() + " [" + ((Device)devlist[i]).Description.ToString()+ "]");

@@ -18,7 +18,7 @@ namespace _COM_MONITOR
             this.zRESTARTUJWSZYSTKIEPLCToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.timer2 = new System.Windows.Forms.Timer(this.components);
             this.buttonDodajPLC = new System.Windows.Forms.Button();
-            this.listView1 = new ListViewNF();
+            this.listView1 = new NV.ListViewNF();
             this.label1 = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
@@ -120,7 +120,7 @@ namespace _COM_MONITOR
 
         #endregion
 
-        private ListViewNF listView1;
+        private NV.ListViewNF listView1;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_USUNZMIENNAZLISTY;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SZCZEGOLY_PLC;
         private System.Windows.Forms.ToolStripMenuItem uSUŃPLCZLISTYToolStripMenuItem;

@@ -166,9 +166,9 @@ namespace _PLC_pinger
                 {
                     if (iBusyTasks < constint_iloscRownoczesnychTaskow)
                     {
-                        // Only Undef and Iddle entries are promoted, so an entry is never counted
+                        // Only PrgStart and Iddle entries are promoted, so an entry is never counted
                         // twice while Runnable or Busy.
-                        if ((PLC_List.ElementAt(j).TaskState == PLC_def.TaskStateMachine.Undef) ||
+                        if ((PLC_List.ElementAt(j).TaskState == PLC_def.TaskStateMachine.PrgStart) ||
                             (PLC_List.ElementAt(j).TaskState == PLC_def.TaskStateMachine.Iddle))
                         {
                             PLC_List.ElementAt(j).TaskState = PLC_def.TaskStateMachine.Runnable;

@@ -1,0 +1,9 @@
+namespace AutoUpdate
+{
+    /// <summary>
+    /// Entry type of UpdateFileList. Nothing reads its members, so it has none.
+    /// </summary>
+    public class LocalFile
+    {
+    }
+}

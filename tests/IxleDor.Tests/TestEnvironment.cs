@@ -1,0 +1,51 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace IxleDor.Tests
+{
+    /// <summary>
+    /// Settings go to a temporary folder, never the user's own; helpers to run the program's
+    /// windows and wait on them.
+    /// </summary>
+    internal static class TestEnvironment
+    {
+        static TestEnvironment()
+        {
+            string katalog = Path.Combine(Path.GetTempPath(), "ixledor-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(katalog);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", katalog);
+        }
+
+        public static void Init()
+        {
+        }
+
+        /// <summary>Pumps the window messages until the condition holds or the time runs out.</summary>
+        public static bool WaitFor(Func<bool> warunek, int milliseconds)
+        {
+            DateTime koniec = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < koniec)
+            {
+                Application.DoEvents();
+                if (warunek()) return true;
+                System.Threading.Thread.Sleep(20);
+            }
+            return warunek();
+        }
+
+        public static T OpenForm<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().LastOrDefault();
+        }
+
+        public static string DataFile(string name)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", name);
+        }
+    }
+}
