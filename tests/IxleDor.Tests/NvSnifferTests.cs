@@ -1,0 +1,69 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using NV;
+using Xunit;
+
+namespace IxleDor.Tests
+{
+    public class NvSnifferTests
+    {
+        internal static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>An NV datagram: the 20-byte header ("-S3", COB-ID, subindex) and the data.</summary>
+        internal static byte[] NvFrame(int cobId, int subindex, params byte[] data)
+        {
+            byte[] frame = new byte[20 + data.Length];
+            frame[1] = (byte)'-'; frame[2] = (byte)'S'; frame[3] = (byte)'3';
+            frame[8] = (byte)cobId; frame[9] = (byte)(cobId >> 8);
+            frame[10] = (byte)subindex; frame[11] = (byte)(subindex >> 8);
+            frame[12] = 1;
+            frame[14] = (byte)frame.Length;
+            data.CopyTo(frame, 20);
+            return frame;
+        }
+
+        /// <summary>Opens a sniffer window from the main window, capturing on lo at once.</summary>
+        internal static NV_Sniffer_Scanner OpenCapturingSniffer(global::IxleDor.IxleDor main)
+        {
+            var settings = new myApplicationSettings.MySettings().loadMyAppSettings();
+            ArrayList devices = dotnetWinpCap.dotnetWinpCap.FindAllDevs();
+            settings.Setting_SnifferListaInterfejsow[0] = devices.Cast<dotnetWinpCap.Device>().ToList().FindIndex(d => d.Name == "lo");
+            settings.Setting_Konfiguracja_UruchamiajNVsniffer_nasluch = true;
+            settings.saveMyAppSettings(settings);
+            main.MainMenuStrip.Items[1].PerformClick();
+            return TestEnvironment.OpenForm<NV_Sniffer_Scanner>();
+        }
+
+        [Fact]
+        public void SnifferCapturesAndDecodesNvFramesOnLoopback()
+        {
+            TestEnvironment.Init();
+            var main = new global::IxleDor.IxleDor();
+            main.Show();
+            var sniffer = OpenCapturingSniffer(main);
+            Assert.True(TestEnvironment.WaitFor(() => Field<Button>(sniffer, "butStop").Visible, 5000));
+            TestEnvironment.WaitFor(() => false, 500);
+
+            using (var udp = new UdpClient())
+            {
+                udp.Send(NvFrame(384, 2, 7, 8, 9), 23, "127.0.0.1", 1202);
+                udp.Send(new byte[] { 1, 2, 3 }, 3, "127.0.0.1", 1202);
+            }
+            var all = Field<RichTextBox>(sniffer, "richTextBox_wszystkieCOBID");
+            Assert.True(TestEnvironment.WaitFor(() => all.Text.Contains("COB-ID\t[384]\tSubindex\t[2]"), 5000));
+            Assert.Contains("dec\t[7,8,9,]", all.Text);
+            Assert.True(TestEnvironment.WaitFor(() => Field<long>(sniffer, "pack_count_UDP") >= 2, 5000));
+            Assert.Equal(1, Field<long>(sniffer, "pack_count_NV"));
+            Assert.Contains("[UDP]", Field<RichTextBox>(sniffer, "rtb").Text);
+            sniffer.Close();
+            main.Close();
+        }
+    }
+}
