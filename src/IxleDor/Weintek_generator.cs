@@ -96,9 +96,9 @@ namespace IxleDor
                     { // jezeli udało sie otworzyć plik
                         using (myStream)
                         {
-                            // Keeps the trailing backslash, so the Replace below leaves the bare
+                            // Keeps the trailing separator, so the Replace below leaves the bare
                             // file name for the watcher filter.
-                            var path = openFileDialog1.FileName.Remove(openFileDialog1.FileName.LastIndexOf('\\') + 1);
+                            var path = openFileDialog1.FileName.Remove(openFileDialog1.FileName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                             KatalogPliku = path;
                             var fileName = openFileDialog1.FileName.Replace(path, "");
                             sciezkaPlikuSYM = openFileDialog1.FileName;

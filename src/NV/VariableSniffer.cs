@@ -437,7 +437,7 @@ namespace NV
         #region FSW
         void SYMfileChange(object source, FileSystemEventArgs e)
         {
-            if (FilesChanged != null) { }
+            if (FilesChanged != null) { FilesChanged(this, new VariableSniffer_EventArgs(e.FullPath)); }
         #endregion
         }
 
@@ -839,7 +839,7 @@ namespace NV
                 {
                     try
                     {
-                        string path = openFileDialog1.FileName.Remove(openFileDialog1.FileName.LastIndexOf('\\') + 1);
+                        string path = openFileDialog1.FileName.Remove(openFileDialog1.FileName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                         string filename = openFileDialog1.FileName.Replace(path, "");
 
                         #region synchronizacja
@@ -848,8 +848,8 @@ namespace NV
                         // ".EXP" extension.
                         NV_Variables.ChannelName = filename.Remove(filename.Length - 4);
 
-                        // The watchers are local and not kept, and the change handler only tests
-                        // FilesChanged, so file edits do not trigger a reload.
+                        // A change of the file raises FilesChanged, and the viewer re-reads both
+                        // files 5 s after the last change.
                         FileSystemWatcher fsw = new FileSystemWatcher
                         {
                             Path = path,
@@ -891,7 +891,7 @@ namespace NV
                     {
                         try
                         {
-                            string path = openFileDialog2.FileName.Remove(openFileDialog2.FileName.LastIndexOf('\\') + 1);
+                            string path = openFileDialog2.FileName.Remove(openFileDialog2.FileName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                             string filename = openFileDialog2.FileName.Replace(path, "");
 
                             #region synchronizacja

@@ -1,0 +1,76 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using NV;
+using Xunit;
+
+namespace IxleDor.Tests
+{
+    public class NvViewerTests
+    {
+        private static readonly byte[] Data = StringToBytes("01d2040000c03f504c4300000000000000fcce380080510100fbff01");
+
+        private static byte[] StringToBytes(string hex)
+        {
+            return Enumerable.Range(0, hex.Length / 2).Select(i => Convert.ToByte(hex.Substring(2 * i, 2), 16)).ToArray();
+        }
+
+        [Fact]
+        public void ViewerDecodesCapturedFramesIntoVariablesAndSendsValuesBack()
+        {
+            TestEnvironment.Init();
+            var main = new global::IxleDor.IxleDor();
+            main.Show();
+            var sniffer = NvSnifferTests.OpenCapturingSniffer(main);
+            Assert.True(TestEnvironment.WaitFor(() => NvSnifferTests.Field<System.Windows.Forms.Button>(sniffer, "butStop").Visible, 5000));
+
+            var viewer = new NV_Sniffer_VarViewer { ParentForm_NV_Sniffer_Scanner = sniffer };
+            VariableSniffer nv = viewer.NV_Var;
+            nv.NV_Variables.path_EXP = TestEnvironment.DataFile("nv.EXP");
+            nv.NV_Variables.path_SYM_XML = TestEnvironment.DataFile("nv.SYM_XML");
+            nv.NV_Variables.COBID = "384";
+            nv.ReadCodesysFiles();
+            typeof(VariableSniffer).GetMethod("CopyVariables", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(nv, null);
+            sniffer.NV_Sniffer_VarViewer_List.Add(viewer);
+
+            Assert.Equal(28, nv.NV_Variables.Bytes);
+            Assert.Equal(new[] { "_Flag", "_Speed", "_Temp", "_Name", "_Czas", "_Stamp", "_S1_a", "_S1_b" }, nv.NV_Variables.Var_List.Select(v => v.Name));
+            Assert.Equal("S1", nv.NV_Variables.Var_List[6].NameStruct);
+            Assert.Equal("MyStruct", nv.NV_Variables.Var_List[6].TypeStruct);
+
+            using (var plc = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 1202)))
+            {
+                // Two subindexes, so the STRING runs from the first frame into the second.
+                plc.Send(NvSnifferTests.NvFrame(384, 1, Data.Skip(16).ToArray()), 32, "127.0.0.1", 1202);
+                TestEnvironment.WaitFor(() => false, 300);
+                plc.Send(NvSnifferTests.NvFrame(384, 0, Data.Take(16).ToArray()), 36, "127.0.0.1", 1202);
+                Assert.True(TestEnvironment.WaitFor(() => nv.NV_Variables.Var_List[7].Value == "True", 5000));
+
+                var values = nv.NV_Variables.Var_List.Select(v => v.Value).ToArray();
+                Assert.Equal("True", values[0]);
+                Assert.Equal("1234", values[1]);
+                Assert.Equal(1.5f.ToString(), values[2]);
+                Assert.StartsWith("PLC\0", values[3]);
+                Assert.Equal("T#1h2m3s4ms", values[4]);
+                Assert.Equal("DT#" + new DateTime(1970, 1, 2), values[5]);
+                Assert.Equal("-5", values[6]);
+                Assert.False(nv.NV_Variables.Var_List[0].xTimeout);
+                Assert.Equal("127.0.0.2", nv.NV_Variables.FrameIP);
+
+                nv.SendFrame(nv.NV_Variables.Var_List[1], "-2");
+                IPEndPoint from = null;
+                plc.Client.ReceiveTimeout = 5000;
+                byte[] sent = plc.Receive(ref from);
+                Assert.Equal(new byte[] { 0x2D, 0x53, 0x33 }, sent.Skip(1).Take(3));
+                Assert.Equal(384, sent[8] + 256 * sent[9]);
+                Assert.Equal(0, sent[10]);
+                Assert.Equal(36, sent.Length);
+                Assert.Equal(new byte[] { 1, 0xFE, 0xFF, 0, 0 }, sent.Skip(20).Take(5));
+            }
+            sniffer.Close();
+            main.Close();
+        }
+    }
+}
