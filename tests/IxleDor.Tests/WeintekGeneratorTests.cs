@@ -40,5 +40,49 @@ namespace IxleDor.Tests
             generator.Close();
             main.Close();
         }
+    
+        [Fact]
+        public void AddressRulesRemapEachAreaAndWriteBoolsIn0xMode()
+        {
+            TestEnvironment.Init();
+            string sym = Path.Combine(Path.GetTempPath(), "ixledor-" + System.Guid.NewGuid().ToString("N") + ".SYM");
+            File.WriteAllLines(sym, new[]
+            {
+                ".I1:INT:1:600:0:16#0000",
+                ".I2:INT:1:1200:0:16#0000",
+                ".Q1:INT:2:200:0:16#0000",
+                ".Q2:INT:2:600:0:16#0000",
+                ".Q3:INT:2:1200:0:16#0000",
+                ".M1:INT:3:7:0:16#0000",
+                ".X1:INT:4:10:0:16#0000",
+                ".B1:BOOL:1:35:0:16#0000",
+                ".B2:BOOL:0:35:0:16#0000",
+                ".P1:POINTER TO INT:0:2:0:16#0000",
+            });
+            var main = new global::IxleDor.IxleDor();
+            main.Show();
+            main.menuCSVgenerator.PerformClick();
+            var generator = TestEnvironment.OpenForm<Weintek_generator>();
+            NvSnifferTests.Field<CheckBox>(generator, "checkBox_bool_0x").Checked = true;
+
+            generator.przetworzPlikSYM(sym, "KAN");
+
+            Assert.Equal(new[]
+            {
+                "I1,KAN,4x,812,,Undesignated",
+                "I2,KAN,4x,24664,,Undesignated",
+                "Q1,KAN,4x,612,,Undesignated",
+                "Q2,KAN,4x,300,,Undesignated",
+                "Q3,KAN,4x,28760,,Undesignated",
+                "M1,KAN,4x,12291,,Undesignated",
+                "B1,KAN,0x,35,,Undesignated",
+                "B2,KAN,0x,12323,,Undesignated",
+            }, File.ReadAllLines(Path.ChangeExtension(sym, "CSV")));
+            Assert.Contains("INNE: 1", main.ikonaTray);
+            Assert.Contains("Pominięto:\t1", main.ikonaTray);
+            Assert.Equal("0x", new myApplicationSettings.MySettings().loadMyAppSettings().Setting_Weintek_AdresacjaBool);
+            generator.Close();
+            main.Close();
+        }
     }
 }
