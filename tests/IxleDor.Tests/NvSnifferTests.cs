@@ -34,7 +34,8 @@ namespace IxleDor.Tests
         {
             var settings = new myApplicationSettings.MySettings().loadMyAppSettings();
             ArrayList devices = dotnetWinpCap.dotnetWinpCap.FindAllDevs();
-            settings.Setting_SnifferListaInterfejsow[0] = devices.Cast<dotnetWinpCap.Device>().ToList().FindIndex(d => d.Name == "lo");
+            int lo = devices.Cast<dotnetWinpCap.Device>().ToList().FindIndex(d => d.Name == "lo");
+            settings.Setting_SnifferListaInterfejsow = new[] { lo, lo, lo };
             settings.Setting_Konfiguracja_UruchamiajNVsniffer_nasluch = true;
             settings.saveMyAppSettings(settings);
             main.MainMenuStrip.Items[1].PerformClick();
