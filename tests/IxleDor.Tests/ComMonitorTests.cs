@@ -20,8 +20,7 @@ namespace IxleDor.Tests
                 .ToList();
             Assert.NotEmpty(expected);
 
-            var main = new global::IxleDor.IxleDor();
-            main.Show();
+            var main = TestEnvironment.OpenMainWindow();
             main.MainMenuStrip.Items[2].PerformClick();
             var window = TestEnvironment.OpenForm<COM_MONITOR_show>();
             var list = NvSnifferTests.Field<ListView>(window, "listView1");

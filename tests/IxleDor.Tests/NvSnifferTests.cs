@@ -46,8 +46,7 @@ namespace IxleDor.Tests
         public void SnifferCapturesAndDecodesNvFramesOnLoopback()
         {
             TestEnvironment.Init();
-            var main = new global::IxleDor.IxleDor();
-            main.Show();
+            var main = TestEnvironment.OpenMainWindow();
             var sniffer = OpenCapturingSniffer(main);
             Assert.True(TestEnvironment.WaitFor(() => Field<Button>(sniffer, "butStop").Visible, 5000));
             TestEnvironment.WaitFor(() => false, 500);

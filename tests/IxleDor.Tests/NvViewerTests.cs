@@ -21,8 +21,7 @@ namespace IxleDor.Tests
         public void ViewerDecodesCapturedFramesIntoVariablesAndSendsValuesBack()
         {
             TestEnvironment.Init();
-            var main = new global::IxleDor.IxleDor();
-            main.Show();
+            var main = TestEnvironment.OpenMainWindow();
             var sniffer = NvSnifferTests.OpenCapturingSniffer(main);
             Assert.True(TestEnvironment.WaitFor(() => NvSnifferTests.Field<System.Windows.Forms.Button>(sniffer, "butStop").Visible, 5000));
 

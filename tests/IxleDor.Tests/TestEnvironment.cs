@@ -25,6 +25,14 @@ namespace IxleDor.Tests
         {
         }
 
+        /// <summary>The program's main window, shown, as Program.Main opens it.</summary>
+        public static global::IxleDor.IxleDor OpenMainWindow()
+        {
+            var main = new global::IxleDor.IxleDor();
+            main.Show();
+            return main;
+        }
+
         /// <summary>Pumps the window messages until the condition holds or the time runs out.</summary>
         public static bool WaitFor(Func<bool> warunek, int milliseconds)
         {

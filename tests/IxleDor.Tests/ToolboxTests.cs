@@ -32,8 +32,7 @@ namespace IxleDor.Tests
             settings.Setting_sCOBID_sniff1[2] = "77";
             settings.Setting_PierwszeUruchomienieNVsniffer[2] = false;
             settings.saveMyAppSettings(settings);
-            var main = new global::IxleDor.IxleDor();
-            main.Show();
+            var main = TestEnvironment.OpenMainWindow();
             main.Activate();
             Assert.True(TestEnvironment.WaitFor(() => Form.ActiveForm == main, 5000));
             var konfiguracja = (ToolStripMenuItem)((ToolStripMenuItem)main.MainMenuStrip.Items[4]).DropDownItems[1];

@@ -7,23 +7,26 @@ namespace IxleDor.Tests
 {
     public class WeintekGeneratorTests
     {
+        /// <summary>Writes a .SYM file of these lines and opens the generator from the main window.</summary>
+        private static Weintek_generator OpenGenerator(out global::IxleDor.IxleDor main, out string sym, params string[] lines)
+        {
+            TestEnvironment.Init();
+            sym = Path.Combine(Path.GetTempPath(), "ixledor-" + System.Guid.NewGuid().ToString("N") + ".SYM");
+            File.WriteAllLines(sym, lines);
+            main = TestEnvironment.OpenMainWindow();
+            main.menuCSVgenerator.PerformClick();
+            return TestEnvironment.OpenForm<Weintek_generator>();
+        }
+
         [Fact]
         public void GeneratorOpenedFromMainWindowWritesCsvBesideSym()
         {
-            TestEnvironment.Init();
-            string sym = Path.Combine(Path.GetTempPath(), "ixledor-" + System.Guid.NewGuid().ToString("N") + ".SYM");
-            File.WriteAllLines(sym, new[]
-            {
+            var generator = OpenGenerator(out var main, out string sym,
                 "; komentarz",
                 ".Main.Speed:INT:0:10:0:16#0000",
                 ".Main.Start:BOOL:1:35:0:16#0000",
                 ".Main.Out:BOOL:2:5:1:16#0000",
-                ".Main.Buf:ARRAY [0..9] OF INT:0:20:0:16#0000",
-            });
-            var main = new global::IxleDor.IxleDor();
-            main.Show();
-            main.menuCSVgenerator.PerformClick();
-            var generator = TestEnvironment.OpenForm<Weintek_generator>();
+                ".Main.Buf:ARRAY [0..9] OF INT:0:20:0:16#0000");
             Assert.NotNull(generator);
             Assert.False(main.menuCSVgenerator.Visible);
 
@@ -44,10 +47,7 @@ namespace IxleDor.Tests
         [Fact]
         public void AddressRulesRemapEachAreaAndWriteBoolsIn0xMode()
         {
-            TestEnvironment.Init();
-            string sym = Path.Combine(Path.GetTempPath(), "ixledor-" + System.Guid.NewGuid().ToString("N") + ".SYM");
-            File.WriteAllLines(sym, new[]
-            {
+            var generator = OpenGenerator(out var main, out string sym,
                 ".I1:INT:1:600:0:16#0000",
                 ".I2:INT:1:1200:0:16#0000",
                 ".Q1:INT:2:200:0:16#0000",
@@ -57,12 +57,7 @@ namespace IxleDor.Tests
                 ".X1:INT:4:10:0:16#0000",
                 ".B1:BOOL:1:35:0:16#0000",
                 ".B2:BOOL:0:35:0:16#0000",
-                ".P1:POINTER TO INT:0:2:0:16#0000",
-            });
-            var main = new global::IxleDor.IxleDor();
-            main.Show();
-            main.menuCSVgenerator.PerformClick();
-            var generator = TestEnvironment.OpenForm<Weintek_generator>();
+                ".P1:POINTER TO INT:0:2:0:16#0000");
             NvSnifferTests.Field<CheckBox>(generator, "checkBox_bool_0x").Checked = true;
 
             generator.przetworzPlikSYM(sym, "KAN");
