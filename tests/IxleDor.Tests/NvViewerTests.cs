@@ -67,6 +67,16 @@ namespace IxleDor.Tests
                 Assert.Equal(0, sent[10]);
                 Assert.Equal(36, sent.Length);
                 Assert.Equal(new byte[] { 1, 0xFE, 0xFF, 0, 0 }, sent.Skip(20).Take(5));
+
+                // Boot-up request: serial 6 asks for subindex 0. The latest frame of the COB-ID
+                // carries data, so the request ends well before its 5 s no-answer timeout.
+                nv.SendBootupRequest("127.0.0.2");
+                byte[] request = plc.Receive(ref from);
+                Assert.Equal(6, request[4]);
+                Assert.Equal(384, request[8] + 256 * request[9]);
+                Assert.Equal(0, request[10]);
+                Assert.True(TestEnvironment.WaitFor(() => !nv.TrwaBootupRequest, 5000));
+                Assert.True(nv.PostepBootupRequest > 0);
             }
             sniffer.Close();
             main.Close();
