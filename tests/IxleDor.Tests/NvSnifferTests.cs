@@ -65,5 +65,52 @@ namespace IxleDor.Tests
             sniffer.Close();
             main.Close();
         }
+    
+        [Fact]
+        public void PanesShowOnlyFramesPassingTheirFilters()
+        {
+            TestEnvironment.Init();
+            var main = TestEnvironment.OpenMainWindow();
+            var sniffer = OpenCapturingSniffer(main);
+            Assert.True(TestEnvironment.WaitFor(() => Field<Button>(sniffer, "butStop").Visible, 5000));
+            // Pane 1: source port 1202 (default) AND COB-ID 384; pane 2: destination port 1202
+            // (default) AND subindex 5; main pane: destination port 1203 only.
+            Field<CheckBox>(sniffer, "checkBox_COBID_sniff1").Checked = true;
+            Field<RichTextBox>(sniffer, "richTextBox_COBID_sniff1").Text = "384";
+            Field<CheckBox>(sniffer, "checkBox_SubIndex_sniff2").Checked = true;
+            Field<RichTextBox>(sniffer, "richTextBox_SubIndex_sniff2").Text = "5";
+            Field<CheckBox>(sniffer, "checkBox_PortDocelowy").Checked = true;
+            Field<RichTextBox>(sniffer, "richTextBox_PortDocelowy").Text = "1203";
+            TestEnvironment.WaitFor(() => false, 500);
+            var rtb = Field<RichTextBox>(sniffer, "rtb");
+            rtb.Clear();
+
+            using (var udp = new UdpClient())
+            using (var plc = new UdpClient(new System.Net.IPEndPoint(System.Net.IPAddress.Parse("127.0.0.2"), 1202)))
+            {
+                // Each pane keeps only the last frame it let through, so the frame that must be
+                // refused comes last.
+                udp.Send(NvFrame(100, 5, 2), 21, "127.0.0.1", 1202);
+                plc.Send(NvFrame(384, 7, 3), 21, "127.0.0.1", 1202);
+                udp.Send(NvFrame(384, 2, 1), 21, "127.0.0.1", 1202);
+                udp.Send(new byte[] { 9, 9 }, 2, "127.0.0.1", 1203);
+            }
+            Assert.True(TestEnvironment.WaitFor(() => Field<long>(sniffer, "pack_count_MyPort") == 1, 5000));
+            var pane1 = Field<RichTextBox>(sniffer, "richTextBox_Sniff1");
+            var pane2 = Field<RichTextBox>(sniffer, "richTextBox_Sniff2");
+            Assert.Contains("COB-ID\t[384]\tSubindex\t[7]", pane1.Text);
+            Assert.Contains("COB-ID\t[100]\tSubindex\t[5]", pane2.Text);
+            Assert.Equal(2, Field<long>(sniffer, "pack_count_MyCobID_sniff1"));
+            Assert.Equal(1, Field<long>(sniffer, "pack_count_MySubindex_sniff2"));
+            Assert.Contains("PORT \t\t[1203]", rtb.Text);
+            Assert.DoesNotContain("PORT \t\t[1202]", rtb.Text);
+
+            // CZYŚĆ empties the panes and the counters.
+            Field<Button>(sniffer, "button_CzyscOkno").PerformClick();
+            Assert.Equal("", pane1.Text);
+            Assert.Equal(0, Field<long>(sniffer, "pack_count_UDP"));
+            sniffer.Close();
+            main.Close();
+        }
     }
 }
