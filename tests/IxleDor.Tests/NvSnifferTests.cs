@@ -29,7 +29,7 @@ namespace IxleDor.Tests
             return frame;
         }
 
-        /// <summary>Opens a sniffer window from the main window, capturing on lo at once.</summary>
+        /// <summary>Opens a sniffer window from the main window; it starts capturing on lo at once.</summary>
         internal static NV_Sniffer_Scanner OpenCapturingSniffer(global::IxleDor.IxleDor main)
         {
             var settings = new myApplicationSettings.MySettings().loadMyAppSettings();
@@ -39,7 +39,9 @@ namespace IxleDor.Tests
             settings.Setting_Konfiguracja_UruchamiajNVsniffer_nasluch = true;
             settings.saveMyAppSettings(settings);
             main.MainMenuStrip.Items[1].PerformClick();
-            return TestEnvironment.OpenForm<NV_Sniffer_Scanner>();
+            var sniffer = TestEnvironment.OpenForm<NV_Sniffer_Scanner>();
+            Assert.True(TestEnvironment.WaitFor(() => Field<Button>(sniffer, "butStop").Visible, 5000));
+            return sniffer;
         }
 
         [Fact]
@@ -48,7 +50,6 @@ namespace IxleDor.Tests
             TestEnvironment.Init();
             var main = TestEnvironment.OpenMainWindow();
             var sniffer = OpenCapturingSniffer(main);
-            Assert.True(TestEnvironment.WaitFor(() => Field<Button>(sniffer, "butStop").Visible, 5000));
             TestEnvironment.WaitFor(() => false, 500);
 
             using (var udp = new UdpClient())
@@ -72,7 +73,6 @@ namespace IxleDor.Tests
             TestEnvironment.Init();
             var main = TestEnvironment.OpenMainWindow();
             var sniffer = OpenCapturingSniffer(main);
-            Assert.True(TestEnvironment.WaitFor(() => Field<Button>(sniffer, "butStop").Visible, 5000));
             // Pane 1: source port 1202 (default) AND COB-ID 384; pane 2: destination port 1202
             // (default) AND subindex 5; main pane: destination port 1203 only.
             Field<CheckBox>(sniffer, "checkBox_COBID_sniff1").Checked = true;

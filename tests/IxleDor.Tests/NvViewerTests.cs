@@ -23,7 +23,6 @@ namespace IxleDor.Tests
             TestEnvironment.Init();
             var main = TestEnvironment.OpenMainWindow();
             var sniffer = NvSnifferTests.OpenCapturingSniffer(main);
-            Assert.True(TestEnvironment.WaitFor(() => NvSnifferTests.Field<System.Windows.Forms.Button>(sniffer, "butStop").Visible, 5000));
 
             var viewer = new NV_Sniffer_VarViewer { ParentForm_NV_Sniffer_Scanner = sniffer };
             VariableSniffer nv = viewer.NV_Var;
