@@ -887,9 +887,7 @@ namespace NV
       {
         string[] txt = { i.ToString(), "" };
 
-        // The loop runs while _i <= Size, so it reads Size + 1 bytes from Data, one more than the
-        // frame's Size.
-        for (int _i = 0; _i <= NV_Var.NV_Variables.Frame_List.ElementAt(i).Size; _i++)
+        for (int _i = 0; _i < NV_Var.NV_Variables.Frame_List.ElementAt(i).Size; _i++)
         {
           txt[1] += NV_Var.NV_Variables.Frame_List.ElementAt(i).Data[_i].ToString() + " ";
         }

@@ -43,7 +43,7 @@ namespace NV
 				// one node.
 				foreach (TreeNode node in treeView1.Nodes)
 				{
-					if (node.Name == item.TypeStruct || node.Name == item.Type) exist = false;
+					if (node.Name == (item.TypeStruct != "" ? item.TypeStruct : item.Type)) exist = false;
 				}
 				if (exist)
 				{

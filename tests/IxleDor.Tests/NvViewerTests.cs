@@ -3,6 +3,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Windows.Forms;
 using NV;
 using Xunit;
 
@@ -56,6 +57,33 @@ namespace IxleDor.Tests
                 Assert.Equal("-5", values[6]);
                 Assert.False(nv.NV_Variables.Var_List[0].xTimeout);
                 Assert.Equal("127.0.0.2", nv.NV_Variables.FrameIP);
+
+                // The raw frame list holds each frame's Size bytes: 16 and 12.
+                var frames = NvSnifferTests.Field<ListViewNF>(viewer, "listViewNF1");
+                Assert.True(TestEnvironment.WaitFor(() => frames.Items.Count == 2, 3000));
+                Assert.Equal(new[] { 16, 12 }, frames.Items.Cast<ListViewItem>().Select(r => r.SubItems[1].Text.Trim().Split(' ').Length));
+
+                // The type tree keys plain variables by Type and struct members by TypeStruct,
+                // then NameStruct; a member picked there lands in the viewer's list.
+                var pick = new Timer { Interval = 200 };
+                string[] tops = null, inStruct = null;
+                pick.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<NV_VarViewer_TreeView>().FirstOrDefault();
+                    if (dialog == null) return;
+                    pick.Stop();
+                    var tree = NvSnifferTests.Field<TreeView>(dialog, "treeView1");
+                    tops = tree.Nodes.Cast<TreeNode>().Select(n => n.Name + ":" + n.Nodes.Count).ToArray();
+                    TreeNode s1 = tree.Nodes["MyStruct"].Nodes["S1"];
+                    inStruct = s1.Nodes.Cast<TreeNode>().Select(n => n.Name).ToArray();
+                    tree.SelectedNode = s1.Nodes["_S1_a"];
+                    dialog.DialogResult = DialogResult.OK;
+                };
+                pick.Start();
+                typeof(NV_Sniffer_VarViewer).GetMethod("buttonDodajZmienne_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewer, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { "BOOL:1", "INT:1", "REAL:1", "STRING:1", "TIME:1", "DT:1", "MyStruct:1" }, tops);
+                Assert.Equal(new[] { "_S1_a", "_S1_b" }, inStruct);
+                Assert.Equal("_S1_a", NvSnifferTests.Field<ListViewNF>(viewer, "listView1").Items.Cast<ListViewItem>().Last().Text);
 
                 nv.SendFrame(nv.NV_Variables.Var_List[1], "-2");
                 IPEndPoint from = null;
