@@ -58,8 +58,9 @@ namespace IxleDor.Tests
                 udp.Send(new byte[] { 1, 2, 3 }, 3, "127.0.0.1", 1202);
             }
             var all = Field<RichTextBox>(sniffer, "richTextBox_wszystkieCOBID");
-            Assert.True(TestEnvironment.WaitFor(() => all.Text.Contains("COB-ID\t[384]\tSubindex\t[2]"), 5000));
-            Assert.Contains("dec\t[7,8,9,]", all.Text);
+            // The pane's lines arrive one Invoke at a time; the data line is the last of them.
+            Assert.True(TestEnvironment.WaitFor(() => all.Text.Contains("dec\t[7,8,9,]"), 5000));
+            Assert.Contains("COB-ID\t[384]\tSubindex\t[2]", all.Text);
             Assert.True(TestEnvironment.WaitFor(() => Field<long>(sniffer, "pack_count_UDP") >= 2, 5000));
             Assert.Equal(1, Field<long>(sniffer, "pack_count_NV"));
             Assert.Contains("[UDP]", Field<RichTextBox>(sniffer, "rtb").Text);
