@@ -43,12 +43,12 @@ namespace IxleDor
                     process = p.MainWindowHandle;
                 }
 
-                if ((process != System.IntPtr.Zero && handle != System.IntPtr.Zero)
+                if (process != System.IntPtr.Zero && ((handle != System.IntPtr.Zero)
                     || (handle1 != System.IntPtr.Zero)
                     || (handle2 != System.IntPtr.Zero)
                     || (handle3 != System.IntPtr.Zero)
                     || (handle4 != System.IntPtr.Zero)
-                    || (handle5 != System.IntPtr.Zero))
+                    || (handle5 != System.IntPtr.Zero)))
                 {
                     SendMessage((int)handle, WM_SYSCOMMAND, SC_CLOSE, 0);
                     SendMessage((int)handle1, WM_SYSCOMMAND, SC_CLOSE, 0);

@@ -100,6 +100,10 @@ namespace IxleDor {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e) {
+            // The same dialog Windows Forms shows without a handler: the error, then continue or quit.
+            using (ThreadExceptionDialog okno = new ThreadExceptionDialog(e.Exception)) {
+                if (okno.ShowDialog() == DialogResult.Abort) Application.Exit();
+            }
         }
         /// <summary>
         /// The empty body only observes the event. Once it returns the runtime still terminates the

@@ -22,6 +22,7 @@ namespace IxleDor
         private int iRozmiarOkna;
         private bool tykniecieTimer3;
         private int tykniecia;
+        private FileSystemWatcher watcher;
 
         public delegate void NazwaDelegata(bool visible, int actual, int max);
 
@@ -104,8 +105,10 @@ namespace IxleDor
                             sciezkaPlikuSYM = openFileDialog1.FileName;
 
                             // Only LastWrite changes to this one file raise SYMfileChange. It runs
-                            // on a thread-pool thread and only bumps the counter.
-                            FileSystemWatcher watcher = new FileSystemWatcher
+                            // on a thread-pool thread and only bumps the counter. The watcher of the
+                            // file opened before is released, so only this file converts on change.
+                            if (watcher != null) watcher.Dispose();
+                            watcher = new FileSystemWatcher
                             {
                                 Path = path,
                                 Filter = fileName,
@@ -287,6 +290,7 @@ namespace IxleDor
 
         public void przetworzPlikSYM(string path, string kanal)
         {
+            FileStream fileStream = null;
             try
             {
                 int linie = 0;
@@ -323,24 +327,23 @@ namespace IxleDor
                 string nowePath = Path.ChangeExtension(path, "CSV");
                 string[] readText = File.ReadAllLines(path);
                 // FileMode.Create replaces any earlier CSV of the same name next to the SYM file.
-                FileStream fileStream = new FileStream(nowePath, FileMode.Create);
+                fileStream = new FileStream(nowePath, FileMode.Create);
 
                 foreach (string s in readText)
                 {
                     // Same filter as the main loop, so the bar reaches its maximum on the last
                     // reported line.
-                    if (!s.Contains(";")) linieMax++;
+                    if (!s.Contains(";") && s.Contains("16#")) linieMax++;
                 }
 
 
                 foreach (string s in readText)
                 {
-                    // A line holding ';' anywhere is skipped and not counted, which matches
-                    // linieMax.
-                    if (!s.Contains(";")) // filtrowanie linii komentarzu
+                    // A line holding ';' anywhere, or no "16#" (a blank line too), is skipped and
+                    // not counted, which matches linieMax.
+                    if (!s.Contains(";") && s.Contains("16#")) // filtrowanie linii komentarzu
                     {
-                        // Everything from "16#" on is dropped. When "16#" is missing, IndexOf
-                        // gives -1, Remove throws and the outer catch ends the conversion.
+                        // Everything from "16#" on is dropped.
                         wyniek = s.Remove(s.IndexOf("16#"));
 
                         //sprawdzic czy występuje lewy znak kropki "."
@@ -579,6 +582,12 @@ namespace IxleDor
                                 case "TOD":
                                     iloscTOD++;
                                     break;
+                                case "TIME_OF_DAY":
+                                    iloscTIME_OF_DAY++;
+                                    break;
+                                case "DATE_AND_TIME":
+                                    iloscDATE_AND_TIME++;
+                                    break;
                                 case "STRING":
                                     iloscSTRING++;
                                     break;
@@ -644,6 +653,8 @@ namespace IxleDor
             }
             catch (Exception ex)
             {
+                // A line that does not parse ends the conversion; the CSV written so far is closed.
+                if (fileStream != null) fileStream.Close();
                 eMail.eMail errorMail = new eMail.eMail();
                 errorMail.SendEmail(ex.ToString(), "support@vendor.example", "");
             }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using _TASK_EXEC;
@@ -21,6 +22,26 @@ namespace IxleDor.Tests
             Func<Form> box = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.Cast<Control>().Any(c => c.Text.Contains("zadanie-bledne")));
             Assert.True(TestEnvironment.WaitFor(() => box() != null, 5000));
             Assert.True(TestEnvironment.WaitFor(() => box() == null, 8000));
+        }
+
+        [Fact]
+        public void ErrorInAWindowShowsTheErrorDialog()
+        {
+            TestEnvironment.Init();
+            var handler = typeof(global::IxleDor.IxleDor).Assembly.GetType("IxleDor.Program").GetMethod("Application_ThreadException", BindingFlags.NonPublic | BindingFlags.Static);
+            string shown = null;
+            var zamknij = new Timer { Interval = 200 };
+            zamknij.Tick += (s, e) =>
+            {
+                var okno = Application.OpenForms.OfType<ThreadExceptionDialog>().FirstOrDefault();
+                if (okno == null) return;
+                shown = string.Join(" ", okno.Controls.Cast<Control>().Select(c => c.Text));
+                okno.DialogResult = DialogResult.Cancel;
+            };
+            zamknij.Start();
+            handler.Invoke(null, new object[] { null, new System.Threading.ThreadExceptionEventArgs(new InvalidOperationException("blad-okna")) });
+            zamknij.Stop();
+            Assert.Contains("blad-okna", shown);
         }
 
         [Fact]

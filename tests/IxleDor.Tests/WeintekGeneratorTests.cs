@@ -79,5 +79,29 @@ namespace IxleDor.Tests
             generator.Close();
             main.Close();
         }
+
+        [Fact]
+        public void LinesWithoutHexValueAreSkippedAndALineThatFailsReleasesTheCsv()
+        {
+            var generator = OpenGenerator(out var main, out string sym,
+                ".A:INT:0:10:0:16#0000",
+                "",
+                ".B:INT:0:12:0",
+                ".C:INT:0:14:0:16#0000");
+            string csv = Path.ChangeExtension(sym, "CSV");
+
+            generator.przetworzPlikSYM(sym, "WAGO");
+            Assert.Equal(new[] { "A,WAGO,4x,12293,,Undesignated", "C,WAGO,4x,12295,,Undesignated" }, File.ReadAllLines(csv));
+            Assert.Contains("INT:\t\t2", main.ikonaTray);
+
+            // Too few fields end the conversion; the next conversion still writes the CSV.
+            File.WriteAllLines(sym, new[] { ".A:INT:0:10:0:16#0000", ".B:INT:16#0000" });
+            generator.przetworzPlikSYM(sym, "WAGO");
+            File.WriteAllLines(sym, new[] { ".C:INT:0:14:0:16#0000" });
+            generator.przetworzPlikSYM(sym, "WAGO");
+            Assert.Equal(new[] { "C,WAGO,4x,12295,,Undesignated" }, File.ReadAllLines(csv));
+            generator.Close();
+            main.Close();
+        }
     }
 }
