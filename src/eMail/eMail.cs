@@ -27,9 +27,10 @@ namespace eMail
         {
             try
             {
+                // One send at a time per instance: each send builds its own message and worker.
                 Thread mailThread = new Thread(() =>
                 {
-                    task_SendEmail(EmailMessage, MailTo, doTematu);
+                    lock (doneEvent) { task_SendEmail(EmailMessage, MailTo, doTematu); }
                 });
                 mailThread.IsBackground = true;
                 // The thread is set to STA before Start. The apartment state cannot be changed
@@ -81,6 +82,7 @@ namespace eMail
                     smtpClient.UseDefaultCredentials = false;
                     smtpClient.Credentials = basicauthenticationinfo;
 
+                    message = new MailMessage();
                     // adding who the e-mail will be coming from (NOTE: this property is ReadOnly and can only be set via the constructor)
                     message.From = mailAddressFrom;
 
@@ -167,6 +169,7 @@ namespace eMail
                     // Do not start another asynchronous Send or Receive operation until the first one completes.
 
                     // Setup the background worker
+                    backgroundWorker = new BackgroundWorker();
                     backgroundWorker.DoWork += new DoWorkEventHandler(BackgroundWorker_DoWork);
                     // DoWork handlers run in subscription order, so this one fires only after the
                     // Send handler has returned. That makes the WaitOne below block until the send
@@ -175,11 +178,11 @@ namespace eMail
                     {
                         doneEvent.Set();
                     });
+                    // mailError is cleared before the worker starts, so only an error from this
+                    // send is reported.
+                    mailError = "";
                     backgroundWorker.RunWorkerAsync();
 
-                    // mailError is cleared before waiting, so only an error from this send is
-                    // reported.
-                    mailError = "";
                     // Blocks this mail thread, not the caller of SendEmail, until the worker
                     // signals.
                     doneEvent.WaitOne();

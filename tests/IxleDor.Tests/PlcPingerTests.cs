@@ -103,5 +103,20 @@ namespace IxleDor.Tests
             Assert.Single(MailsWith("b-" + tag));
             Assert.Single(MailsWith("global-" + tag));
         }
+
+        [Fact]
+        public void OneSenderMailsEachCallOnceToItsOwnAddress()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var mail = new eMail.eMail();
+            mail.SendEmail("Pierwszy " + tag, "a-" + tag + "@example.com", tag);
+            Assert.True(TestEnvironment.WaitFor(() => MailsWith(tag).Length == 1, 10000));
+
+            mail.SendEmail("Drugi " + tag, "b-" + tag + "@example.com", tag);
+            Assert.True(TestEnvironment.WaitFor(() => MailsWith("Drugi " + tag).Length > 0, 10000));
+            TestEnvironment.WaitFor(() => false, 2000);
+            Assert.Single(MailsWith("Drugi " + tag));
+            Assert.DoesNotContain("a-" + tag, MailsWith("Drugi " + tag)[0]);
+        }
     }
 }
