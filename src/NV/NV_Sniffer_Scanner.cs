@@ -483,6 +483,7 @@ namespace NV
                 if (!wpcap.Open(((Device)devlist[listaInterfejsow.SelectedIndex]).Name, 65536, 1, 0))
                 {
                     this.Invoke(new DelegatWyswietlanieTextBox(wyswietl), wpcap.LastError, false,0);
+                    return; // nothing to listen on: the window stays stopped
                 }
                 else
                 {

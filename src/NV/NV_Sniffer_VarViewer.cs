@@ -746,7 +746,8 @@ namespace NV
           if (NV_VarViewer_TreeView.zmienna != "")
           {
             string[] _zmiennaTAB = NV_VarViewer_TreeView.zmienna.Split(new Char[] { ';' });
-            for (int _z = 0; _z < _zmiennaTAB.Count(); _z++)
+            // Rows stop at the limit, however many variables the dialog returned.
+            for (int _z = 0; _z < _zmiennaTAB.Count() && DostepnaIloscZmiennychNaLiscie < constint_DostepnaIloscZmiennychNaLiscie; _z++)
             {
               bool _dodaj = true;
               for (int i = 0; i < listView1.Items.Count; i++)

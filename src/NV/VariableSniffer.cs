@@ -87,27 +87,27 @@ namespace NV
         private Thread tSendFrame, tSendBootupRequest;
         void SendUDPframe(byte[] data, string ip)
         {
-            var UdpSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram,ProtocolType.Udp);
-
-            UdpSocket.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastTimeToLive, 8);
-            UdpSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
-             
-            EndPoint ep;
-
-            if(ip == "broadcast")
+            using (var UdpSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram,ProtocolType.Udp))
             {
-                ep = new IPEndPoint(IPAddress.Broadcast, 1202);
+                UdpSocket.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastTimeToLive, 8);
+                UdpSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                UdpSocket.EnableBroadcast = true;
+
+                EndPoint ep;
+
+                if(ip == "broadcast")
+                {
+                    ep = new IPEndPoint(IPAddress.Broadcast, 1202);
+                }
+                else
+                {
+                    ep = new IPEndPoint(IPAddress.Parse(ip), 1202);
+                }
+
+
+
+                UdpSocket.SendTo(data, data.Length, SocketFlags.None, ep);
             }
-            else
-            {
-                ep = new IPEndPoint(IPAddress.Parse(ip), 1202);
-            }
-
-            
-
-            UdpSocket.SendTo(data, data.Length, SocketFlags.None, ep);
-
-            UdpSocket.Close();
         }
 
         private Variable _Variable = new Variable();
@@ -177,10 +177,9 @@ namespace NV
                     {
                         try
                         {
-                            // If converting a STRING fails, the bytes from the failure point up to
-                            // and including index Size are zeroed, one byte beyond the variable's
-                            // Size.
-                            for (; i <= NV_Variables.VariableToSend.Size; i++)
+                            // A STRING shorter than the variable runs out of bytes here; the rest
+                            // of the variable's Size bytes are zeroed.
+                            for (; i < NV_Variables.VariableToSend.Size; i++)
                             {
                                 NV_Variables.FrameToSend.Data[NV_Variables.VariableToSend.FramePos + i] = 0;
                             }
@@ -190,6 +189,7 @@ namespace NV
                             MessageBoxEx.Show("err", 12567);
                         }
                     }
+                    else return; // the value did not convert: nothing is sent
                 }
 
                 // Packet = 20-byte header + frame data. The size field in bytes 14-15 repeats this
@@ -276,6 +276,9 @@ namespace NV
             int iFail = 0;
 
             DateTime tTimeout = System.DateTime.UtcNow;
+            // Data is a new array for each captured frame; the frame held when the request starts,
+            // or an answer already counted, is never taken as the reply.
+            byte[] ostatniaRamka = NV_Variables.CurrentFrame.Data;
 
             while (xWork)
             {
@@ -318,9 +321,10 @@ namespace NV
                     SendUDPframe(sendBytes, BootupRequestIP);
 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     xWork = false;
+                    MessageBoxEx.Show(ex.Message, 30000);
                     break;
                 }
 
@@ -330,8 +334,10 @@ namespace NV
                 //sprawdzenie odpowiedzi
                 try
                 {
-                    if (NV_Variables.CurrentFrame.Cobid == NV_Variables.COBID)
+                    if (NV_Variables.CurrentFrame.Cobid == NV_Variables.COBID && NV_Variables.CurrentFrame.Data != ostatniaRamka
+                        && NV_Variables.CurrentFrame.Subindex == SubB.ToString("00"))
                     {
+                        ostatniaRamka = NV_Variables.CurrentFrame.Data;
                         // An empty reply moves SubLenN up by one and the same subindex is asked
                         // again; a reply with data moves to the next subindex and credits the rest
                         // of the 255 steps to the progress.
@@ -463,6 +469,8 @@ namespace NV
 
         void CheckTimeout()
         {
+            // One check per viewer: the thread started before is stopped.
+            try { tCheckTimeout.Abort(); } catch { }
             tCheckTimeout = new Thread(task_CheckTimeout);
             tCheckTimeout.IsBackground = true;
             tCheckTimeout.SetApartmentState(ApartmentState.STA);
@@ -526,8 +534,8 @@ namespace NV
 
             if (DialogResult.OK == RowSelect.ShowDialog())
             {
-                // Int16.Parse throws on non-numeric input.
-                NV_Variables.Timeout = Int16.Parse(RowSelect.cobid);
+                // The dialog lets only whole numbers from 0 to 65535 through.
+                NV_Variables.Timeout = Int32.Parse(RowSelect.cobid);
             }
         }
 
@@ -787,6 +795,7 @@ namespace NV
             catch (Exception ex)
             {
                 MessageBoxEx.Show(ex.Message.ToString(), 55555);
+                throw;
             }
 
             return bytes;
@@ -1063,7 +1072,7 @@ namespace NV
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { sError = ex.ToString(); }
             #endregion
 
             #region ZCZYTANIE PLIKÓW EXP
@@ -1226,6 +1235,7 @@ namespace NV
 
         private void CopyVariables()
         {
+            try { tCopyVariables.Abort(); } catch { }
             tCopyVariables = new Thread(task_CopyVariables);
             tCopyVariables.IsBackground = true;
             tCopyVariables.SetApartmentState(ApartmentState.STA);

@@ -157,9 +157,13 @@ namespace _COM_MONITOR
                     foreach (ManagementObject xManagementObject1 in xManagementObjectSearcher1.Get())
                     {
                         // The nth counter row is written to the entry found for the nth PortName
-                        // row, so both queries must return ports in the same order.
-                        COM_List.ElementAt(COM_List.ElementAt(xCount1).Number).TxCount = Convert.ToUInt32(xManagementObject1["TransmittedCount"].ToString());
-                        COM_List.ElementAt(COM_List.ElementAt(xCount1).Number).RxCount = Convert.ToUInt32(xManagementObject1["ReceivedCount"].ToString());
+                        // row, so both queries must return ports in the same order. A port name
+                        // missing from the list (Number == Count) is passed over.
+                        if (COM_List.ElementAt(xCount1).Number < COM_List.Count)
+                        {
+                            COM_List.ElementAt(COM_List.ElementAt(xCount1).Number).TxCount = Convert.ToUInt32(xManagementObject1["TransmittedCount"].ToString());
+                            COM_List.ElementAt(COM_List.ElementAt(xCount1).Number).RxCount = Convert.ToUInt32(xManagementObject1["ReceivedCount"].ToString());
+                        }
                         ++xCount1;
                     }
                 }

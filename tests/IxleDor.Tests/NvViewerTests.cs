@@ -18,12 +18,27 @@ namespace IxleDor.Tests
             return Enumerable.Range(0, hex.Length / 2).Select(i => Convert.ToByte(hex.Substring(2 * i, 2), 16)).ToArray();
         }
 
+        /// <summary>Answers each boot-up request with subindex 0, as a PLC does, until the viewer's request ends.</summary>
+        private static bool AnswerBootupRequests(UdpClient plc, VariableSniffer nv)
+        {
+            IPEndPoint from = null;
+            return TestEnvironment.WaitFor(() =>
+            {
+                while (plc.Available > 0)
+                    if (plc.Receive(ref from)[4] == 6) plc.Send(NvSnifferTests.NvFrame(384, 0, Data.Take(16).ToArray()), 36, "127.0.0.1", 1202);
+                return !nv.TrwaBootupRequest;
+            }, 5000);
+        }
+
         [Fact]
         public void ViewerDecodesCapturedFramesIntoVariablesAndSendsValuesBack()
         {
             TestEnvironment.Init();
             var main = TestEnvironment.OpenMainWindow();
             var sniffer = NvSnifferTests.OpenCapturingSniffer(main);
+            // The main pane shows only UDP, so the window keeps up with the frames.
+            NvSnifferTests.Field<CheckBox>(sniffer, "checkBox_tcp").Checked = false;
+            NvSnifferTests.Field<CheckBox>(sniffer, "checkBox_inne").Checked = false;
 
             var viewer = new NV_Sniffer_VarViewer { ParentForm_NV_Sniffer_Scanner = sniffer };
             VariableSniffer nv = viewer.NV_Var;
@@ -95,18 +110,86 @@ namespace IxleDor.Tests
                 Assert.Equal(36, sent.Length);
                 Assert.Equal(new byte[] { 1, 0xFE, 0xFF, 0, 0 }, sent.Skip(20).Take(5));
 
-                // Boot-up request: serial 6 asks for subindex 0. The latest frame of the COB-ID
-                // carries data, so the request ends well before its 5 s no-answer timeout.
+                // Boot-up request: serial 6 asks for subindex 0. The frame held before the request
+                // is no answer; the request ends once the PLC answers with subindex 0.
+                plc.Send(NvSnifferTests.NvFrame(384, 1, Data.Skip(16).ToArray()), 32, "127.0.0.1", 1202);
+                Assert.True(TestEnvironment.WaitFor(() => nv.NV_Variables.CurrentFrame.Subindex == "01", 3000));
                 nv.SendBootupRequest("127.0.0.2");
                 byte[] request = plc.Receive(ref from);
                 Assert.Equal(6, request[4]);
                 Assert.Equal(384, request[8] + 256 * request[9]);
                 Assert.Equal(0, request[10]);
-                Assert.True(TestEnvironment.WaitFor(() => !nv.TrwaBootupRequest, 5000));
+                TestEnvironment.WaitFor(() => false, 500);
+                Assert.True(nv.TrwaBootupRequest);
+                Assert.True(AnswerBootupRequests(plc, nv));
                 Assert.True(nv.PostepBootupRequest > 0);
+            }
+            // A request to every PLC goes out as a broadcast.
+            using (var any = new UdpClient(1202))
+            {
+                any.Client.ReceiveTimeout = 5000;
+                nv.SendBootupRequest("broadcast");
+                IPEndPoint from = null;
+                Assert.Equal(6, any.Receive(ref from)[4]);
+                Assert.True(AnswerBootupRequests(any, nv));
             }
             sniffer.Close();
             main.Close();
+        }
+
+        [Fact]
+        public void ValuesThatDoNotFitAreNotSentAndUnreadableFilesAreReported()
+        {
+            TestEnvironment.Init();
+            var nv = new VariableSniffer();
+            nv.NV_Variables.path_EXP = TestEnvironment.DataFile("nv.EXP");
+            nv.NV_Variables.path_SYM_XML = TestEnvironment.DataFile("nv.SYM_XML");
+            nv.NV_Variables.COBID = "384";
+            nv.ReadCodesysFiles();
+            nv.NV_Variables.Frame_List.Add(new Frame { Cobid = "384", Subindex = "00", Size = 28, Data = (byte[])Data.Clone(), Timestamp = "2026-01-01 00:00:00" });
+            nv.NV_Variables.FrameIP = "127.0.0.2";
+            typeof(VariableSniffer).GetMethod("CopyVariables", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(nv, null);
+            Assert.True(TestEnvironment.WaitFor(() => nv.NV_Variables.Var_List[4].Value == "T#1h2m3s4ms", 3000));
+
+            using (var plc = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 1202)))
+            {
+                plc.Client.ReceiveTimeout = 5000;
+                // A TIME in the form the viewer shows does not convert: the error is shown and
+                // nothing goes to the PLC.
+                nv.SendFrame(nv.NV_Variables.Var_List[4], nv.NV_Variables.Var_List[4].Value);
+                Func<Form> box = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == typeof(Form));
+                Assert.True(TestEnvironment.WaitFor(() => box() != null, 5000));
+                DialogCloser.Execute();
+                Assert.True(TestEnvironment.WaitFor(() => box() == null, 5000));
+                TestEnvironment.WaitFor(() => false, 300);
+
+                // A STRING shorter than its 10 bytes is padded with zeros up to the next variable.
+                nv.SendFrame(nv.NV_Variables.Var_List[3], "AB");
+                IPEndPoint from = null;
+                Assert.Equal(new byte[] { 0x41, 0x42, 0, 0, 0, 0, 0, 0, 0, 0, 0xfc }, plc.Receive(ref from).Skip(27).Take(11));
+            }
+
+            // The timeout dialog takes every number it lets through.
+            var wpisz = new Timer { Interval = 200 };
+            wpisz.Tick += (s, e) =>
+            {
+                var okno = Application.OpenForms.OfType<NV_Sniffer_COBID>().FirstOrDefault();
+                if (okno == null) return;
+                wpisz.Stop();
+                NvSnifferTests.Field<RichTextBox>(okno, "richTextBox1").Text = "40000";
+                okno.DialogResult = DialogResult.OK;
+            };
+            wpisz.Start();
+            nv.nvTimeout();
+            Assert.Equal(40000, nv.NV_Variables.Timeout);
+            nv.KillTasks();
+
+            var bezSym = new VariableSniffer();
+            bezSym.NV_Variables.path_EXP = TestEnvironment.DataFile("nv.EXP");
+            bezSym.NV_Variables.path_SYM_XML = TestEnvironment.DataFile("brak.SYM_XML");
+            bezSym.ReadCodesysFiles();
+            Assert.Equal(0, bezSym.NV_Variables.Variables);
+            Assert.NotEqual("OK", bezSym.KillTasks());
         }
     }
 }
