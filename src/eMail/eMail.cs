@@ -13,9 +13,10 @@ namespace eMail
     /// </summary>
     public class eMail
     {
-        private BackgroundWorker backgroundWorker = new BackgroundWorker();
+        // Each send makes its own worker and message (task_SendEmail).
+        private BackgroundWorker backgroundWorker;
         private SmtpClient smtpClient = new SmtpClient();
-        private MailMessage message = new MailMessage();
+        private MailMessage message;
         private AutoResetEvent doneEvent = new AutoResetEvent(false);
         private string mailError = "";
  
