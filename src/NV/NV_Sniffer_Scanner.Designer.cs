@@ -220,7 +220,7 @@ namespace NV
             this.checkBox_udp.TabIndex = 50;
             this.checkBox_udp.Text = "UDP";
             this.checkBox_udp.UseVisualStyleBackColor = true;
-            this.checkBox_udp.CheckedChanged += new System.EventHandler(this.checkBox2_CheckedChanged);
+            this.checkBox_udp.CheckedChanged += new System.EventHandler(this.checkBox_udp_CheckedChanged);
             // 
             // checkBox_tcp
             // 
@@ -231,7 +231,7 @@ namespace NV
             this.checkBox_tcp.TabIndex = 51;
             this.checkBox_tcp.Text = "TCP";
             this.checkBox_tcp.UseVisualStyleBackColor = true;
-            this.checkBox_tcp.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.checkBox_tcp.CheckedChanged += new System.EventHandler(this.checkBox_tcp_CheckedChanged);
             // 
             // checkBox_inne
             // 
@@ -242,7 +242,7 @@ namespace NV
             this.checkBox_inne.TabIndex = 52;
             this.checkBox_inne.Text = "INNE";
             this.checkBox_inne.UseVisualStyleBackColor = true;
-            this.checkBox_inne.CheckedChanged += new System.EventHandler(this.checkBox3_CheckedChanged);
+            this.checkBox_inne.CheckedChanged += new System.EventHandler(this.checkBox_inne_CheckedChanged);
             // 
             // groupBox_wyswietlanie
             // 
@@ -444,7 +444,7 @@ namespace NV
             this.button_CzyscOkno.Size = new System.Drawing.Size(104, 24);
             this.button_CzyscOkno.TabIndex = 40;
             this.button_CzyscOkno.Text = "CZYŚĆ";
-            this.button_CzyscOkno.Click += new System.EventHandler(this.button1_Click_1);
+            this.button_CzyscOkno.Click += new System.EventHandler(this.button_CzyscOkno_Click);
             // 
             // groupBox3
             // 
@@ -489,7 +489,7 @@ namespace NV
             this.button_UruchomVarViewer.Size = new System.Drawing.Size(438, 24);
             this.button_UruchomVarViewer.TabIndex = 43;
             this.button_UruchomVarViewer.Text = "PODGLĄD ZMIENNYCH CODESYS";
-            this.button_UruchomVarViewer.Click += new System.EventHandler(this.button1_Click);
+            this.button_UruchomVarViewer.Click += new System.EventHandler(this.button_UruchomVarViewer_Click);
             // 
             // richTextBox_wszystkieCOBID
             // 
@@ -1121,7 +1121,7 @@ namespace NV
             this.Name = "NV_Sniffer_Scanner";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "NV sniffer - nasłuch pakietów sieciowych";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.NV_Sniffer_Load);
             this.Shown += new System.EventHandler(this.NV_Sniffer_Shown);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.NV_Sniffer_FormClosed_1);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.NV_Sniffer_FormClosing);

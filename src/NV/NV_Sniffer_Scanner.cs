@@ -29,7 +29,7 @@ namespace NV
         /// </summary>
         public delegate void DelegatUzycieProcentowe();
         public delegate void DelegatWyswietlanieTextBox(string stekst, bool czysc, int okno);
-        public delegate void DelegatZmianaLebelkiPakietow(int nr);
+        public delegate void DelegatZmianaLabelkiPakietow(int nr);
 
         [DllImport("advapi32.dll", EntryPoint = "GetUserName")]
 
@@ -478,7 +478,7 @@ namespace NV
                 // An adapter left open by a previous START is closed before the selected one is
                 // opened.
                 if (wpcap.IsOpen) { wpcap.Close(); } //Zamknięcie otwartego wcześniej interfejsu
-                // The adapter is picked by SelectedIndex. This works because Form1_Load adds combo
+                // The adapter is picked by SelectedIndex. This works because NV_Sniffer_Load adds combo
                 // items in devlist order.
                 if (!wpcap.Open(((Device)devlist[listaInterfejsow.SelectedIndex]).Name, 65536, 1, 0))
                 {
@@ -844,9 +844,9 @@ namespace NV
 
             // Labels and bars are refreshed after every packet, including ones not displayed. Each
             // Invoke blocks the capture thread until the UI thread has run it.
-            this.Invoke(new DelegatZmianaLebelkiPakietow(labelka), 1); //Wyświetlenie licznika pakietów na kolejnych polach dekodujących sniff
-            this.Invoke(new DelegatZmianaLebelkiPakietow(labelka), 2); //Wyświetlenie licznika pakietów na kolejnych polach dekodujących sniff
-            this.Invoke(new DelegatZmianaLebelkiPakietow(labelka), 3); //Wyświetlenie licznika pakietów na kolejnych polach dekodujących sniff
+            this.Invoke(new DelegatZmianaLabelkiPakietow(labelka), 1); //Wyświetlenie licznika pakietów na kolejnych polach dekodujących sniff
+            this.Invoke(new DelegatZmianaLabelkiPakietow(labelka), 2); //Wyświetlenie licznika pakietów na kolejnych polach dekodujących sniff
+            this.Invoke(new DelegatZmianaLabelkiPakietow(labelka), 3); //Wyświetlenie licznika pakietów na kolejnych polach dekodujących sniff
             this.Invoke(new DelegatUzycieProcentowe(UzycieProcentowe)); //Aktualizacja pasków postępu wyliczenia zawartości poszczególnych typów pakietów
         }
         /// <summary>
@@ -991,7 +991,7 @@ namespace NV
         /// This resets every counter along with the panes, so percentages and labels restart from
         /// zero. Invoke from the UI thread runs synchronously.
         /// </summary>
-        private void button1_Click_1(object sender, EventArgs e)
+        private void button_CzyscOkno_Click(object sender, EventArgs e)
         {
             rtb.Clear();
             richTextBox_wszystkieCOBID.Clear();
@@ -1001,9 +1001,9 @@ namespace NV
             pack_count_MyPort_sniff1 = 0; pack_count_MyAdres_sniff1 = 0; pack_count_MyCobID_sniff1 = 0; pack_count_MySubindex_sniff1 = 0;
             pack_count_MyPort_sniff2 = 0; pack_count_MyAdres_sniff2 = 0; pack_count_MyCobID_sniff2 = 0; pack_count_MySubindex_sniff2 = 0;
 
-            this.Invoke(new DelegatZmianaLebelkiPakietow(labelka), 1); //Wyświetlenie licznika pakietów na kolejnych polach dekodujących sniff
-            this.Invoke(new DelegatZmianaLebelkiPakietow(labelka), 2); //Wyświetlenie licznika pakietów na kolejnych polach dekodujących sniff
-            this.Invoke(new DelegatZmianaLebelkiPakietow(labelka), 3); //Wyświetlenie licznika pakietów na kolejnych polach dekodujących sniff
+            this.Invoke(new DelegatZmianaLabelkiPakietow(labelka), 1); //Wyświetlenie licznika pakietów na kolejnych polach dekodujących sniff
+            this.Invoke(new DelegatZmianaLabelkiPakietow(labelka), 2); //Wyświetlenie licznika pakietów na kolejnych polach dekodujących sniff
+            this.Invoke(new DelegatZmianaLabelkiPakietow(labelka), 3); //Wyświetlenie licznika pakietów na kolejnych polach dekodujących sniff
             this.Invoke(new DelegatUzycieProcentowe(UzycieProcentowe)); //Aktualizacja pasków postępu wyliczenia zawartości poszczególnych typów pakietów
         }
 
@@ -1027,17 +1027,17 @@ namespace NV
             sIpDocelowe = richTextBox_IpDocelowe.Text;
         }
 
-        private void checkBox2_CheckedChanged(object sender, EventArgs e)
+        private void checkBox_udp_CheckedChanged(object sender, EventArgs e)
         {
             xUDP = checkBox_udp.Checked;
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void checkBox_tcp_CheckedChanged(object sender, EventArgs e)
         {
             xTCP = checkBox_tcp.Checked;
         }
 
-        private void checkBox3_CheckedChanged(object sender, EventArgs e)
+        private void checkBox_inne_CheckedChanged(object sender, EventArgs e)
         {
             xInne = checkBox_inne.Checked;
         }
@@ -1049,16 +1049,16 @@ namespace NV
         {
             try
             {
-                SaveFileDialog openFileDialog_myExcel = new SaveFileDialog();
-                openFileDialog_myExcel.Filter = "Text Files (*.txt)|*.txt|RTF Files (*.rtf)|*.rtf";
-                openFileDialog_myExcel.AddExtension = true;
-                if (openFileDialog_myExcel.ShowDialog() == DialogResult.OK)
+                SaveFileDialog saveFileDialog_log = new SaveFileDialog();
+                saveFileDialog_log.Filter = "Text Files (*.txt)|*.txt|RTF Files (*.rtf)|*.rtf";
+                saveFileDialog_log.AddExtension = true;
+                if (saveFileDialog_log.ShowDialog() == DialogResult.OK)
                 {
-                    if (Path.GetExtension(openFileDialog_myExcel.FileName).ToLower() == ".txt")
+                    if (Path.GetExtension(saveFileDialog_log.FileName).ToLower() == ".txt")
                     {
-                        rtb.SaveFile(openFileDialog_myExcel.FileName, RichTextBoxStreamType.PlainText);
+                        rtb.SaveFile(saveFileDialog_log.FileName, RichTextBoxStreamType.PlainText);
                     }
-                    else rtb.SaveFile(openFileDialog_myExcel.FileName, RichTextBoxStreamType.RichText);
+                    else rtb.SaveFile(saveFileDialog_log.FileName, RichTextBoxStreamType.RichText);
                 }
             }
             catch (Exception exc)
@@ -1159,7 +1159,7 @@ namespace NV
         /// The device list is built before settings are applied, so the saved interface index can
         /// be checked against it.
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e)
+        private void NV_Sniffer_Load(object sender, EventArgs e)
         {
             MySettings = MySettings.loadMyAppSettings();
             button_UruchomVarViewer.Enabled = false;
@@ -1306,7 +1306,7 @@ namespace NV
         }
 
         /// <summary>
-        /// The index is saved on every change, including the assignment made in Form1_Load.
+        /// The index is saved on every change, including the assignment made in NV_Sniffer_Load.
         /// </summary>
         private void listaInterfejsow_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -1319,7 +1319,7 @@ namespace NV
         /// Instance grows with every viewer and is never reused. DeleteVarViewerFormFromList uses
         /// it to find the form to remove.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void button_UruchomVarViewer_Click(object sender, EventArgs e)
         {
             NV_Sniffer_VarViewer form = new NV_Sniffer_VarViewer();
             form.ParentForm_NV_Sniffer_Scanner = this;

@@ -167,7 +167,7 @@ namespace NV {
             this.ToolStripMenuItem_USUNZMIENNAZLISTY.Name = "ToolStripMenuItem_USUNZMIENNAZLISTY";
             this.ToolStripMenuItem_USUNZMIENNAZLISTY.Size = new System.Drawing.Size(255, 30);
             this.ToolStripMenuItem_USUNZMIENNAZLISTY.Text = "USUŃ ZMIENNĄ Z LISTY";
-            this.ToolStripMenuItem_USUNZMIENNAZLISTY.Click += new System.EventHandler(this.ąZLISTYToolStripMenuItem_Click);
+            this.ToolStripMenuItem_USUNZMIENNAZLISTY.Click += new System.EventHandler(this.ToolStripMenuItem_USUNZMIENNAZLISTY_Click);
             // 
             // toolStripSeparator2
             // 
@@ -418,7 +418,7 @@ namespace NV {
             this.label_wyswietlane.Size = new System.Drawing.Size(70, 13);
             this.label_wyswietlane.TabIndex = 66;
             this.label_wyswietlane.Text = "Wyświetlane:";
-            this.label_wyswietlane.Click += new System.EventHandler(this.label6_Click);
+            this.label_wyswietlane.Click += new System.EventHandler(this.label_wyswietlane_Click);
             // 
             // progressBar1
             // 
@@ -454,7 +454,7 @@ namespace NV {
             // 
             this.timer_pokazRamki.Enabled = true;
             this.timer_pokazRamki.Interval = 1000;
-            this.timer_pokazRamki.Tick += new System.EventHandler(this.timer3_Tick);
+            this.timer_pokazRamki.Tick += new System.EventHandler(this.timer_pokazRamki_Tick);
             // 
             // button_bootuprequest
             // 
@@ -484,7 +484,7 @@ namespace NV {
             this.button_PokazSuroweRamki.TabIndex = 73;
             this.button_PokazSuroweRamki.Text = "V";
             this.button_PokazSuroweRamki.UseVisualStyleBackColor = false;
-            this.button_PokazSuroweRamki.Click += new System.EventHandler(this.button1_Click_1);
+            this.button_PokazSuroweRamki.Click += new System.EventHandler(this.button_PokazSuroweRamki_Click);
             // 
             // richTextBox_ip
             // 

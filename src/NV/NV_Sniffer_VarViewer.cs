@@ -182,14 +182,10 @@ namespace NV
 
     private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
     {
-      BackgroundWorker worker = sender as BackgroundWorker;
-
       object[] arg = (object[])e.Argument;
 
      
-      string X = (string)arg[0];
-      string Y = (string)arg[1];
-      przetworzPlikSYM(X, Y, true);
+      przetworzPlikSYM((string)arg[0], (string)arg[1], true);
 
 
     }
@@ -808,12 +804,12 @@ namespace NV
 
     }
 
-    private void label6_Click(object sender, EventArgs e)
+    private void label_wyswietlane_Click(object sender, EventArgs e)
     {
 
     }
 
-    private void ąZLISTYToolStripMenuItem_Click(object sender, EventArgs e)
+    private void ToolStripMenuItem_USUNZMIENNAZLISTY_Click(object sender, EventArgs e)
     {
       if (listView1.SelectedIndices.Count > 0)
         listView1.Items.RemoveAt(listView1.SelectedIndices[0]);
@@ -871,7 +867,7 @@ namespace NV
     /// The raw frame list is cleared and rebuilt from scratch each second, columns included; any
     /// selection or scroll position is lost on every tick.
     /// </summary>
-    private void timer3_Tick(object sender, EventArgs e)
+    private void timer_pokazRamki_Tick(object sender, EventArgs e)
     {
       listViewNF1.BeginUpdate();
       listViewNF1.Clear();
@@ -893,8 +889,7 @@ namespace NV
           txt[1] += NV_Var.NV_Variables.Frame_List.ElementAt(i).Data[_i].ToString() + " ";
         }
 
-        System.Windows.Forms.ListViewItem itm;
-        itm = new System.Windows.Forms.ListViewItem(txt);
+        System.Windows.Forms.ListViewItem itm = new System.Windows.Forms.ListViewItem(txt);
         try { listViewNF1.Items.Add(itm); }
         catch { }
         i++;
@@ -956,7 +951,7 @@ namespace NV
       NV_Var.SendBootupRequest(this.richTextBox_ip.Text);
     }
 
-    private void button1_Click_1(object sender, EventArgs e)
+    private void button_PokazSuroweRamki_Click(object sender, EventArgs e)
     {
       rozmiar = !rozmiar;
     }

@@ -38,14 +38,14 @@ namespace NV
 			TreeNode t = null;
 			foreach (Variable item in Var_List)
 			{
-				bool exist = true;
+				bool brak = true;
 				// A top node is added only once per distinct key, so duplicate types collapse into
 				// one node.
 				foreach (TreeNode node in treeView1.Nodes)
 				{
-					if (node.Name == (item.TypeStruct != "" ? item.TypeStruct : item.Type)) exist = false;
+					if (node.Name == (item.TypeStruct != "" ? item.TypeStruct : item.Type)) brak = false;
 				}
-				if (exist)
+				if (brak)
 				{
 					if (item.TypeStruct != "")
 					{
@@ -67,23 +67,23 @@ namespace NV
 			{
 				foreach (Variable item in Var_List)
 				{
-					bool exist = true;
+					bool brak = true;
 					if (node.Name == item.TypeStruct)
 					{
 						foreach (TreeNode node1 in treeView1.Nodes[j].Nodes)
 						{
-							if (node1.Name == item.NameStruct) exist = false;
+							if (node1.Name == item.NameStruct) brak = false;
 						}
 						// A struct member without a NameStruct becomes a leaf directly under its
 						// type node.
 						if (item.NameStruct == "")
 						{
-							exist = false;
+							brak = false;
 							t = new TreeNode(item.Name);
 							t.Name = item.Name;
 							treeView1.Nodes[j].Nodes.Add(t);
 						}
-						if (exist)
+						if (brak)
 						{
 							t = new TreeNode(item.NameStruct);
 							t.Name = item.NameStruct;

@@ -197,11 +197,11 @@ namespace NV
                 byte[] sendBytes = new byte[20 + NV_Variables.FrameToSend.Size];
 
                 #region nagłówek UDPframe.header
-                sendBytes[0] = (byte)0;         //sendavailable=0    available=1    receiveavailable=1
+                sendBytes[0] = 0;         //sendavailable=0    available=1    receiveavailable=1
                 sendBytes[1] = 0x2D;           //channel
                 sendBytes[2] = 0x53;           //data
                 sendBytes[3] = 0x33;           //data
-                sendBytes[4] = (byte)(0);       //serial
+                sendBytes[4] = 0;       //serial
                 sendBytes[5] = 0;
                 sendBytes[6] = 0;
                 sendBytes[7] = 0;
@@ -216,23 +216,15 @@ namespace NV
                 sendBytes[13] = (byte)(Convert.ToUInt16(NV_Variables.FrameToSend.NoOfVariables) >> 8);  //vars
                 sendBytes[14] = (byte)(20 + NV_Variables.FrameToSend.Size);  //size
                 sendBytes[15] = (byte)((20 + NV_Variables.FrameToSend.Size) >> 8);  //size
-                sendBytes[16] = (byte)(0);  //code
-                sendBytes[17] = (byte)(0);  //code
-                sendBytes[18] = (byte)(0);  //code
-                sendBytes[19] = (byte)(0);  //code
+                sendBytes[16] = 0;  //code
+                sendBytes[17] = 0;  //code
+                sendBytes[18] = 0;  //code
+                sendBytes[19] = 0;  //code
                 #endregion
-
-                string buff = "";
-                string buff2 = "";
 
                 for (int k = 0; k < NV_Variables.FrameToSend.Size; k++)
                 {
                     sendBytes[20 + k] = NV_Variables.FrameToSend.Data[k];
-                    buff += Convert.ToString(NV_Variables.FrameToSend.Data[k]);
-                    buff += " ";
-
-                    buff2 += Convert.ToString(NV_Variables.Frame_List.ElementAt<Frame>(NV_Variables.VariableToSend.FrameNo).Data[k]);
-                    buff2 += " ";
                 }
 
                 SendUDPframe(sendBytes, NV_Variables.FrameIP);
@@ -242,7 +234,7 @@ namespace NV
             }
             catch (Exception ex)
             {
-                MessageBoxEx.Show(ex.Message.ToString(), 50000);
+                MessageBoxEx.Show(ex.Message, 50000);
             }
         }
 
@@ -264,8 +256,6 @@ namespace NV
         /// </summary>
         private void task_SendBootupRequest()
         {
-            Stopwatch stopWatch = Stopwatch.StartNew();//pomiar czasu
-
             PostepBootupRequest = 0;
             PostepBootupRequestMax = 8 * 32;
 
@@ -297,26 +287,26 @@ namespace NV
                     byte[] sendBytes = new byte[20];
 
                     #region nagłówek UDPframe.header
-                    sendBytes[0] = (byte)0;         //sendavailable=0    available=1    receiveavailable=1
+                    sendBytes[0] = 0;         //sendavailable=0    available=1    receiveavailable=1
                     sendBytes[1] = 0x2D;           //channel
                     sendBytes[2] = 0x53;           //data
                     sendBytes[3] = 0x33;           //data
-                    sendBytes[4] = (byte)(6);       //serial
+                    sendBytes[4] = 6;       //serial
                     sendBytes[5] = 0;
                     sendBytes[6] = 0;
                     sendBytes[7] = 0;
                     sendBytes[8] = (byte)(Convert.ToUInt16(NV_Variables.COBID));                       //cob-id
                     sendBytes[9] = (byte)(Convert.ToUInt16(NV_Variables.COBID) >> 8);                  //cob-id
-                    sendBytes[10] = (byte)(SubB);       //od_subindex
-                    sendBytes[11] = (byte)(0);  //od_subindex
-                    sendBytes[12] = (byte)(SubLenN);  //vars
-                    sendBytes[13] = (byte)(0);  //vars
-                    sendBytes[14] = (byte)(20);  //size
-                    sendBytes[15] = (byte)(0);  //size
-                    sendBytes[16] = (byte)(0);  //code
-                    sendBytes[17] = (byte)(0);  //code
-                    sendBytes[18] = (byte)(0);  //code
-                    sendBytes[19] = (byte)(0);  //code
+                    sendBytes[10] = SubB;       //od_subindex
+                    sendBytes[11] = 0;  //od_subindex
+                    sendBytes[12] = SubLenN;  //vars
+                    sendBytes[13] = 0;  //vars
+                    sendBytes[14] = 20;  //size
+                    sendBytes[15] = 0;  //size
+                    sendBytes[16] = 0;  //code
+                    sendBytes[17] = 0;  //code
+                    sendBytes[18] = 0;  //code
+                    sendBytes[19] = 0;  //code
                     #endregion
                     SendUDPframe(sendBytes, BootupRequestIP);
 
@@ -794,7 +784,7 @@ namespace NV
             }
             catch (Exception ex)
             {
-                MessageBoxEx.Show(ex.Message.ToString(), 55555);
+                MessageBoxEx.Show(ex.Message, 55555);
                 throw;
             }
 
@@ -839,7 +829,6 @@ namespace NV
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             openFileDialog1.Filter = "Pliki Codesys (*.EXP)|*.EXP";
             FileDialog = new Invoker(openFileDialog1);
-            int fdx = 1;
             FileDialog.Invoke();
 
             try
@@ -891,7 +880,6 @@ namespace NV
                 OpenFileDialog openFileDialog2 = new OpenFileDialog();
                 openFileDialog2.Filter = "Pliki Codesys (*.SYM_XML)|*.SYM_XML";
                 FileDialog = new Invoker(openFileDialog2);
-                int fds = 1;
                 FileDialog.Invoke();
 
                 try
@@ -1010,16 +998,14 @@ namespace NV
                         {
                             foreach (XmlElement xVar in xNode)
                             {
-                                String zawartosc = "";
                                 Variable temp = new Variable();
 
                                 //pobranie danych
-                                zawartosc = xVar.InnerText;
-                                temp.Name = zawartosc;
+                                temp.Name = xVar.InnerText;
                                 temp.Type = xVar.Attributes.GetNamedItem("Type").Value;
                                 temp.Offset = Convert.ToInt32(xVar.Attributes.GetNamedItem("Offset").Value);
 
-                                try { temp.TypeStruct = xVar.Attributes.GetNamedItem("TopLevelType").Value.ToString(); }
+                                try { temp.TypeStruct = xVar.Attributes.GetNamedItem("TopLevelType").Value; }
                                 catch { temp.TypeStruct = ""; }
 
                                 //zapis
@@ -1083,9 +1069,7 @@ namespace NV
                 foreach (string line in File.ReadAllLines(NV_Variables.path_EXP))
                 {
                     Variable temp = new Variable();
-                    string buff = line;
-
-                    buff = line.Replace("\r\n", "");
+                    string buff = line.Replace("\r\n", "");
                     buff = buff.Replace("\t", "");
                     // Repeated double spaces are removed entirely, not reduced to one, so names
                     // and types reach the split with inner padding gone. IndexOf > 0 leaves a
@@ -1337,7 +1321,7 @@ namespace NV
 
                 if (NV_Variables.CurrentFrame.xReady)
                 {
-                    if (NV_Variables.COBID == NV_Variables.CurrentFrame.Cobid.ToString())
+                    if (NV_Variables.COBID == NV_Variables.CurrentFrame.Cobid)
                     {
                         try
                         {
@@ -1386,8 +1370,7 @@ namespace NV
                                 // so Frame_List index order is subindex order; task_CopyVariables
                                 // relies on this when it walks frames sequentially and maps
                                 // Variable.FrameNo back to a list index.
-                                var orderby = NV_Variables.Frame_List.OrderBy(o => o.Subindex).ToList();
-                                NV_Variables.Frame_List = orderby;
+                                NV_Variables.Frame_List = NV_Variables.Frame_List.OrderBy(o => o.Subindex).ToList();
                             }
 
                             //zgłaszanie zakończenia przetwarzania

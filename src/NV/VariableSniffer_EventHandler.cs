@@ -1,6 +1,3 @@
-using System.Security.Cryptography;
-using System.Net.NetworkInformation;
-
 namespace NV {
     /// <summary>
     /// Follows the usual event pattern of sender plus argument object. Handlers get the event data
