@@ -139,8 +139,7 @@ namespace _COM_MONITOR
                     int xCount1 = 0;
                     foreach (ManagementBaseObject xManagementObject1 in xManagementObjectSearcher1.Get())
                     {
-                        ManagementObject xManagementObject = (ManagementObject)xManagementObject1;
-                        String xStr = xManagementObject["PortName"].ToString();
+                        String xStr = xManagementObject1["PortName"].ToString();
                         // The nth PortName row sets Number on the nth list entry; rows past the
                         // list's end throw and stop this loop.
                         COM_List.ElementAt(xCount1).Number = getComPos(xStr);
@@ -176,11 +175,9 @@ namespace _COM_MONITOR
             COM_List1.Clear();
             COM_List.ForEach((item) =>
             {
-                COM_def xd = new COM_def();
                 // Stores the same instance as COM_List, not a copy; the next pass builds new
                 // objects, so these are not changed afterwards.
-                xd = item;
-                COM_List1.Add(xd);
+                COM_List1.Add(item);
             });
 
 
@@ -188,7 +185,7 @@ namespace _COM_MONITOR
             xReady = true;
             // Raised on this worker thread, so Windows Forms handlers must marshal to the UI
             // thread.
-            OnThresholdReached(EventArgs.Empty);
+            OnListRefreshed(EventArgs.Empty);
 
             // Each pass starts a fresh thread one second later instead of looping; this thread
             // then ends.
@@ -201,11 +198,11 @@ namespace _COM_MONITOR
             tCOM_MONITOR_Guard.Start();
         }
 
-        public event EventHandler ThresholdReached;
+        public event EventHandler ListRefreshed;
 
-        protected virtual void OnThresholdReached(EventArgs e)
+        protected virtual void OnListRefreshed(EventArgs e)
         {
-            EventHandler handler = ThresholdReached;
+            EventHandler handler = ListRefreshed;
             if (handler != null)
             {
                 handler(this, e);

@@ -17,7 +17,7 @@ namespace _COM_MONITOR
             this.uSUŃPLCZLISTYToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zRESTARTUJWSZYSTKIEPLCToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.timer2 = new System.Windows.Forms.Timer(this.components);
-            this.buttonDodajPLC = new System.Windows.Forms.Button();
+            this.buttonOdswiez = new System.Windows.Forms.Button();
             this.listView1 = new NV.ListViewNF();
             this.label1 = new System.Windows.Forms.Label();
             this.SuspendLayout();
@@ -59,20 +59,20 @@ namespace _COM_MONITOR
             this.timer2.Interval = 250;
             this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
             // 
-            // buttonDodajPLC
+            // buttonOdswiez
             // 
-            this.buttonDodajPLC.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.buttonDodajPLC.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.buttonDodajPLC.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.buttonDodajPLC.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.buttonDodajPLC.ForeColor = System.Drawing.Color.DarkBlue;
-            this.buttonDodajPLC.Location = new System.Drawing.Point(-2, 197);
-            this.buttonDodajPLC.Name = "buttonDodajPLC";
-            this.buttonDodajPLC.Size = new System.Drawing.Size(91, 22);
-            this.buttonDodajPLC.TabIndex = 68;
-            this.buttonDodajPLC.Text = "...";
-            this.buttonDodajPLC.UseVisualStyleBackColor = false;
-            this.buttonDodajPLC.Click += new System.EventHandler(this.buttonDodajPLC_Click);
+            this.buttonOdswiez.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.buttonOdswiez.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.buttonOdswiez.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonOdswiez.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.buttonOdswiez.ForeColor = System.Drawing.Color.DarkBlue;
+            this.buttonOdswiez.Location = new System.Drawing.Point(-2, 197);
+            this.buttonOdswiez.Name = "buttonOdswiez";
+            this.buttonOdswiez.Size = new System.Drawing.Size(91, 22);
+            this.buttonOdswiez.TabIndex = 68;
+            this.buttonOdswiez.Text = "...";
+            this.buttonOdswiez.UseVisualStyleBackColor = false;
+            this.buttonOdswiez.Click += new System.EventHandler(this.buttonOdswiez_Click);
             // 
             // listView1
             // 
@@ -99,7 +99,7 @@ namespace _COM_MONITOR
             this.ClientSize = new System.Drawing.Size(440, 218);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.listView1);
-            this.Controls.Add(this.buttonDodajPLC);
+            this.Controls.Add(this.buttonOdswiez);
             this.DoubleBuffered = true;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -128,7 +128,7 @@ namespace _COM_MONITOR
         private System.Windows.Forms.Timer timer2;
         private System.Windows.Forms.ToolStripMenuItem zRESTARTUJWSZYSTKIEPLCToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem wAGOWBMToolStripMenuItem;
-        private System.Windows.Forms.Button buttonDodajPLC;
+        private System.Windows.Forms.Button buttonOdswiez;
         private System.Windows.Forms.Label label1;
     }
 }

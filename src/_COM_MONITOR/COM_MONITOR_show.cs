@@ -13,9 +13,7 @@ namespace _COM_MONITOR
         bool Ready = false;
         System.Threading.Thread t_Guard = null;
 
-        int abc = 0;
-
-        Byte tst = 0;
+        Byte tykniecNiezgodnych = 0;
 
         /// <summary>
         /// The list is kept by reference, so the form always reads the caller's current contents.
@@ -125,11 +123,11 @@ namespace _COM_MONITOR
 
         private void timer2_Tick(object sender, EventArgs e)
         {
-            buttonDodajPLC.Text = IxleDor.Properties.Resources.COM_MONITOR_ButtonRefresh;
+            buttonOdswiez.Text = IxleDor.Properties.Resources.COM_MONITOR_ButtonRefresh;
             // A shallow copy: the list is new, but its elements are the same objects as in the
             // shared list, so count updates below write straight into them.
             LOCAL_com_LIST = EXT_com_LIST.ToList();
-            bool refrDone = false;
+            bool xPrzebuduj = false;
 
             int i = 0;
             try
@@ -143,7 +141,7 @@ namespace _COM_MONITOR
                     {
                         if (cd.ComNumber != listView1.Items[i].SubItems[0].Text)
                         {
-                            refrDone = true;
+                            xPrzebuduj = true;
                         }
                         i++;
                     }
@@ -153,36 +151,36 @@ namespace _COM_MONITOR
 
                 try
                 {
-                    // tst counts consecutive ticks on which the row count differs from the list
-                    // count. A shrink is only rebuilt after more than three such ticks, about one
-                    // second at 250 ms, while a grow is rebuilt at once.
+                    // tykniecNiezgodnych counts consecutive ticks on which the row count differs
+                    // from the list count. A shrink is only rebuilt after more than three such
+                    // ticks, about one second at 250 ms, while a grow is rebuilt at once.
                     if (EXT_com_LIST.Count != listView1.Items.Count)
                     {
-                        tst += 1;
+                        tykniecNiezgodnych += 1;
                     }
                     else
                     {
-                        tst = 0;
+                        tykniecNiezgodnych = 0;
                     }
                     if (EXT_com_LIST.Count > listView1.Items.Count)
                     {
-                        refrDone = true;
+                        xPrzebuduj = true;
                     }
                 }
                 catch (Exception)
                 {
-                    tst = 0;
+                    tykniecNiezgodnych = 0;
                 }
 
-                if (tst > 3)
+                if (tykniecNiezgodnych > 3)
                 {
-                    refrDone = true;
+                    xPrzebuduj = true;
                 }
 
                 // clear all list items 
                 try
                 {
-                    if (refrDone)
+                    if (xPrzebuduj)
                     {
                         // This clears the fresh copy, not the shared list, so after a rebuild the
                         // count merge below has nothing to walk this tick.
@@ -252,8 +250,6 @@ namespace _COM_MONITOR
                 {
                 }
 
-                abc += 1;
-
             }
             catch (Exception)
             {
@@ -299,7 +295,7 @@ namespace _COM_MONITOR
             timer2.Stop();
         }
 
-        private void buttonDodajPLC_Click(object sender, EventArgs e)
+        private void buttonOdswiez_Click(object sender, EventArgs e)
         {
             try
             {
