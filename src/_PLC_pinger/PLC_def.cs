@@ -63,8 +63,8 @@ namespace _PLC_pinger
         // -------------------------------------------------------------------------
         // Pola do pingera
         public ModbusTCP.Master MBmaster { get; set; }
-        private PLC_pinger_task treadPinger;
-        public PLC_pinger_task ThreadPinger { get { return treadPinger; } set { treadPinger = value; } }
+        private PLC_pinger_task threadPinger;
+        public PLC_pinger_task ThreadPinger { get { return threadPinger; } set { threadPinger = value; } }
 
         private StateMachine MailSM = StateMachine.Start;
         public StateMachine mailSM { get { return MailSM; } set { MailSM = value; } }

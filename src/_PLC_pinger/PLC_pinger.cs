@@ -50,7 +50,6 @@ namespace _PLC_pinger
         }
 
 
-        bool test = true;
         /// <summary>
         /// Konstruktor. Obiekt inicjowany odczytem list PLC_pinger_* z pliku ustawień aplikacji.
         /// </summary>
@@ -113,7 +112,6 @@ namespace _PLC_pinger
             try
             {
                 int allDone = 0;
-                allDone = 0;
                 for (int j = 0; j < PLC_List.Count; j++)
                 {
                     if (PLC_List.ElementAt(j).TaskState == PLC_def.TaskStateMachine.Iddle)
@@ -222,8 +220,8 @@ namespace _PLC_pinger
         {
             // The list and the counter are passed by reference so the window works on the same
             // data the guard updates.
-            PLC_pinger_show PLC_pinger = new PLC_pinger_show(ref PLC_List, ref iBusyTasks);
-            PLC_pinger.Show();
+            PLC_pinger_show okno = new PLC_pinger_show(ref PLC_List, ref iBusyTasks);
+            okno.Show();
         }
     }
     #endregion  
