@@ -50,15 +50,10 @@ namespace eMail
         {
             try
             {
-                string alternEmail = "sender@mail-relay.example";
-                string alternEmailUzytNazwa = "sender@mail-relay.example";
-                string alternEmailHaslo = "<SMTP_PASSWORD>";
-                string alternSMTP = "smtp.mail-relay.example";
-
-                string MailOd = alternEmail;
-                string MailOdUserName = alternEmailUzytNazwa;
-                string MailOdPass = alternEmailHaslo;
-                string MailOdSmtp = alternSMTP;
+                string MailOd = "sender@mail-relay.example";
+                string MailOdUserName = "sender@mail-relay.example";
+                string MailOdPass = "<SMTP_PASSWORD>";
+                string MailOdSmtp = "smtp.mail-relay.example";
                 string MailDo = MailTo;
 
                 string MailCC = "";
@@ -190,23 +185,23 @@ namespace eMail
 
                     if (mailError != "")
                     {
-                        return ("B��d podczas wysy�ania e-mail!\n" + mailError);
+                        return ("Błąd podczas wysyłania e-mail!\n" + mailError);
                     }
                     else
                     {
                         // On success, the recipient and the full HTML body are returned.
-                        return ("Wys�ano email do " + MailTo + "\n" +
-                                "Tre�� wiadomo�ci: \n" + message.Body);
+                        return ("Wysłano email do " + MailTo + "\n" +
+                                "Treść wiadomości: \n" + message.Body);
                     }
                 }
                 catch (Exception e)
                 {
-                    return ("B��d podczas wysy�ania e-mail!\n" + e);
+                    return ("Błąd podczas wysyłania e-mail!\n" + e);
                 }
             }
             catch (Exception e)
             {
-                return ("B��d podczas wysy�ania e-mail!\n" + e);
+                return ("Błąd podczas wysyłania e-mail!\n" + e);
             }
         }
         private void PrintMessage(MailMessage message, SmtpClient smtpClient)
