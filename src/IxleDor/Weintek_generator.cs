@@ -24,7 +24,7 @@ namespace IxleDor
         private int tykniecia;
         private FileSystemWatcher watcher;
 
-        public delegate void NazwaDelegata(bool visible, int actual, int max);
+        public delegate void DelegatPostep(bool visible, int actual, int max);
 
         protected override void WndProc(ref Message m)
         {
@@ -211,7 +211,7 @@ namespace IxleDor
             // This runs on the UI thread, so Invoke calls at once. It repeats the current values,
             // which keeps timer3 stopped once they are equal. After 101 ticks the bar is hidden
             // and reset.
-            this.Invoke(new NazwaDelegata(progressBarPostep), true, progressBar1.Value, progressBar1.Maximum);
+            this.Invoke(new DelegatPostep(progressBarPostep), true, progressBar1.Value, progressBar1.Maximum);
             tykniecia++;
             if (tykniecia > 100)
             {
@@ -226,7 +226,6 @@ namespace IxleDor
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            BackgroundWorker w = (BackgroundWorker)sender;
             object[] listaargumentowebw = (object[])e.Argument;
             // Order must match the array built in timer2_Tick: path first, then channel.
             string _sciezkaPlikuSYM = (string)listaargumentowebw[0];
@@ -322,7 +321,7 @@ namespace IxleDor
                 int iloscDATE_AND_TIME = 0;
                 int iloscDATE = 0;
 
-                string wyniek = "";
+                string wynik = "";
                 string wynikZnakiCSV = "";
                 string nowePath = Path.ChangeExtension(path, "CSV");
                 string[] readText = File.ReadAllLines(path);
@@ -344,22 +343,22 @@ namespace IxleDor
                     if (!s.Contains(";") && s.Contains("16#")) // filtrowanie linii komentarzu
                     {
                         // Everything from "16#" on is dropped.
-                        wyniek = s.Remove(s.IndexOf("16#"));
+                        wynik = s.Remove(s.IndexOf("16#"));
 
                         //sprawdzic czy występuje lewy znak kropki "."
                         //  jeżeli tak to trzeba go usunąć 
-                        if (wyniek.IndexOf(".") == 0)
+                        if (wynik.IndexOf(".") == 0)
                         {
                             // A leading dot is dropped before the remaining dots turn into
                             // underscores: ".Main.Start" becomes "Main_Start".
-                            wyniek = wyniek.Substring(1, wyniek.Length - 1);
+                            wynik = wynik.Substring(1, wynik.Length - 1);
                         }
                         //zmiana znaku "."  na znak "_" w PLC
-                        wyniek = wyniek.Replace(".", "_");
+                        wynik = wynik.Replace(".", "_");
 
                         // Fields are name:type:memory:address, and BOOL rows may read a fifth.
                         // Fewer than four fields throws.
-                        string[] block = wyniek.Split(':');
+                        string[] block = wynik.Split(':');
 
                         var nazwa = block[0];
                         var typ = block[1];
@@ -614,7 +613,7 @@ namespace IxleDor
                         linie++;
                         // This runs on the worker thread, so the progress update is marshalled to
                         // the UI thread.
-                        this.Invoke(new NazwaDelegata(progressBarPostep), true, linie, linieMax);
+                        this.Invoke(new DelegatPostep(progressBarPostep), true, linie, linieMax);
                     }
                 }
 
@@ -649,7 +648,7 @@ namespace IxleDor
                 mainForm.ikonaTray = "\r\n" + global::IxleDor.Properties.Resources.Weintek_szczegoly + ":\r\n" + szczegolySym + "\r\n\r\n" + sciezkaPlikuSYM;
                 // The final call passes linie equal to linieMax, which stops timer3 so the summary
                 // is not overwritten by a line count.
-                this.Invoke(new NazwaDelegata(progressBarPostep), true, linie, linieMax);
+                this.Invoke(new DelegatPostep(progressBarPostep), true, linie, linieMax);
             }
             catch (Exception ex)
             {
