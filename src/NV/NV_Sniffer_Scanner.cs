@@ -522,7 +522,7 @@ namespace NV
             long port_z=0, port_do=0;
             string adres_z="";
             string adres_do="";
-            string dane = "";
+            string typRamki = "";
             StringBuilder sb_dane = new StringBuilder();
             string dane_dec = "";
             string dane_str = "";
@@ -554,7 +554,7 @@ namespace NV
                     if (s[23] == 17) //UDP
                     {
                         pack_count_UDP++;
-                        dane = "UDP";
+                        typRamki = "UDP";
                         OffsetPoczRamki = 42;  //początek ramki 14+20+8
                         OffsetPoczNagl = 8;
 
@@ -609,7 +609,7 @@ namespace NV
                     else if (s[23] == 6) //TCP
                     {
                         pack_count_TCP++;
-                        dane = "TCP";
+                        typRamki = "TCP";
                         // For TCP the shown data runs from byte 38 to the end of the captured
                         // bytes. Short frames give ramkaLen 0 rather than a negative length.
                         OffsetPoczRamki = 38;  //początek ramki 14+20
@@ -621,7 +621,7 @@ namespace NV
                         OffsetPoczRamki = 0;  //Inny protokół
                         OffsetPoczNagl = 0;
                         ramkaLen = Math.Min(p.Length, s.Length);
-                        dane = "Inne";
+                        typRamki = "Inne";
                         pack_count_INNE++;
                     }
                 }
@@ -630,11 +630,11 @@ namespace NV
                     OffsetPoczRamki = 0;  //Inny protokół
                     OffsetPoczNagl = 0;
                     ramkaLen = Math.Min(p.Length, s.Length);
-                    dane = "Inne";
+                    typRamki = "Inne";
                     pack_count_INNE++;
                 }
 
-                if ((dane == "UDP") || (dane == "TCP"))
+                if ((typRamki == "UDP") || (typRamki == "TCP"))
                 {
                     try  //Wyciągnięcie numeru portu.
                     {
@@ -668,13 +668,13 @@ namespace NV
 
             try
             {
-                if (dane != "")
+                if (typRamki != "")
                 {
-                    if (xInne && dane == "Inne") xWyswietlWszystko = true; //Jeżeli wybrano tylko wyświetlenie innych typów pakietów/ramek (oprócz UDP/TCP)
+                    if (xInne && typRamki == "Inne") xWyswietlWszystko = true; //Jeżeli wybrano tylko wyświetlenie innych typów pakietów/ramek (oprócz UDP/TCP)
                     // Within the UDP/TCP check the filters are OR-ed: a packet is shown if no port
                     // or address filter is enabled, or if any enabled one matches. Types not
                     // ticked are never shown and never counted.
-                    if ((xUDP && dane == "UDP") || ((xTCP && dane == "TCP"))) //Wyświetlaj pakiety zgodnie z ustawieniami filtrów
+                    if ((xUDP && typRamki == "UDP") || ((xTCP && typRamki == "TCP"))) //Wyświetlaj pakiety zgodnie z ustawieniami filtrów
                     {
                         if ((!xPortZrodlowy) && (!xPortDocelowy) && (!xIpZrodlowe) && (!xIpDocelowe)) xWyswietlWszystko = true;
                         // Matching compares the decimal text with the box text exactly, so "01202"
@@ -695,9 +695,9 @@ namespace NV
                     if (xWyswietlWszystko)
                     {
                         this.Invoke(new DelegatWyswietlanieTextBox(wyswietl), "---------------------------------------------------------------------------------------------------------------------------------------------------------------------", false,0);
-                        if (dane == "UDP") this.Invoke(new DelegatWyswietlanieTextBox(wyswietl), IxleDor.Properties.Resources.NVsniffer_TYPRAMKI + "\t" + "[UDP]", false,0);
-                        if (dane == "TCP") this.Invoke(new DelegatWyswietlanieTextBox(wyswietl), IxleDor.Properties.Resources.NVsniffer_TYPRAMKI + "\t" + "[TCP]", false,0);
-                        if (dane == "Inne") this.Invoke(new DelegatWyswietlanieTextBox(wyswietl), IxleDor.Properties.Resources.NVsniffer_TYPRAMKI + "\t" + "[" + IxleDor.Properties.Resources.NVsniffer_INNA + "]", false, 0);
+                        if (typRamki == "UDP") this.Invoke(new DelegatWyswietlanieTextBox(wyswietl), IxleDor.Properties.Resources.NVsniffer_TYPRAMKI + "\t" + "[UDP]", false,0);
+                        if (typRamki == "TCP") this.Invoke(new DelegatWyswietlanieTextBox(wyswietl), IxleDor.Properties.Resources.NVsniffer_TYPRAMKI + "\t" + "[TCP]", false,0);
+                        if (typRamki == "Inne") this.Invoke(new DelegatWyswietlanieTextBox(wyswietl), IxleDor.Properties.Resources.NVsniffer_TYPRAMKI + "\t" + "[" + IxleDor.Properties.Resources.NVsniffer_INNA + "]", false, 0);
                         else
                         {
                             this.Invoke(new DelegatWyswietlanieTextBox(wyswietl), IxleDor.Properties.Resources.NVsniffer_zrodlo + "\t\t[" + adres_z + "]" + "\t\tPORT \t\t[" + port_z.ToString() + "]", false, 0);

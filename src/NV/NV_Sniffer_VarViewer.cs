@@ -736,8 +736,8 @@ namespace NV
 
       if (DostepnaIloscZmiennychNaLiscie < constint_DostepnaIloscZmiennychNaLiscie)
       {
-        NV_VarViewer_TreeView NV_VarViewer_TreeView = new NV_VarViewer_TreeView(NV_Var.NV_Variables.Var_List);
-        if (DialogResult.OK == NV_VarViewer_TreeView.ShowDialog())
+        NV_VarViewer_TreeView oknoDrzewa = new NV_VarViewer_TreeView(NV_Var.NV_Variables.Var_List);
+        if (DialogResult.OK == oknoDrzewa.ShowDialog())
         {
           if (NV_VarViewer_TreeView.zmienna != "")
           {

@@ -517,15 +517,15 @@ namespace NV
 
         public void nvTimeout()
         {
-            NV_Sniffer_COBID RowSelect = new NV_Sniffer_COBID();
+            NV_Sniffer_COBID oknoCOBID = new NV_Sniffer_COBID();
 
-            RowSelect.Text = "Timeout";
-            RowSelect.cobid = NV_Variables.Timeout.ToString();
+            oknoCOBID.Text = "Timeout";
+            oknoCOBID.cobid = NV_Variables.Timeout.ToString();
 
-            if (DialogResult.OK == RowSelect.ShowDialog())
+            if (DialogResult.OK == oknoCOBID.ShowDialog())
             {
                 // The dialog lets only whole numbers from 0 to 65535 through.
-                NV_Variables.Timeout = Int32.Parse(RowSelect.cobid);
+                NV_Variables.Timeout = Int32.Parse(oknoCOBID.cobid);
             }
         }
 
@@ -924,16 +924,16 @@ namespace NV
             #region wprowadzenie COB-ID
             if(!xError)
             {
-                NV_Sniffer_COBID RowSelect = new NV_Sniffer_COBID();
+                NV_Sniffer_COBID oknoCOBID = new NV_Sniffer_COBID();
 
-                RowSelect.Text = "COB-ID";
-                RowSelect.cobid = "?";
+                oknoCOBID.Text = "COB-ID";
+                oknoCOBID.cobid = "?";
 
                 // Confirming the COB-ID clears all lists before the read, so the display never
                 // mixes old and new variables.
-                if (DialogResult.OK == RowSelect.ShowDialog())
+                if (DialogResult.OK == oknoCOBID.ShowDialog())
                 {
-                    NV_Variables.COBID = RowSelect.cobid;
+                    NV_Variables.COBID = oknoCOBID.cobid;
                     NV_Variables.Var_List.Clear();
                     NV_Variables.Byte_List.Clear();
                     NV_Variables.Frame_List.Clear();
