@@ -19,7 +19,7 @@ namespace IxleDor {
         }
 
         /// <summary>
-        /// Akiladowody render tła
+        /// Render tła elementu menu
         /// </summary>
         /// <param name="e"></param>
         protected override void OnRenderMenuItemBackground(ToolStripItemRenderEventArgs e) {
@@ -29,7 +29,7 @@ namespace IxleDor {
                 base.OnRenderMenuItemBackground(e);
         }
         /// <summary>
-        /// My colors - klasa zmienajaca kolory skachoce i inne
+        /// My colors - klasa zmieniająca kolory zaznaczenia i inne
         /// </summary>
         class MyColors : ProfessionalColorTable {
             /// <summary>

@@ -13,7 +13,7 @@ namespace IxleDor
     public partial class Weintek_generator : Form
     {
 
-        #region region deklaracja zmiennych
+        #region deklaracja zmiennych
         private MySettings MySettings = new MySettings();
         private int inicjujKonwersjePlikuSYM = 0;
         private string sciezkaPlikuSYM = "";

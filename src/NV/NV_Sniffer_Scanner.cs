@@ -34,7 +34,9 @@ namespace NV
         [DllImport("advapi32.dll", EntryPoint = "GetUserName")]
 
         public static extern bool GetUserName(StringBuilder name, ref Int32 size); //Funkcja zwraca nazwę użytkownika logującego się do systemu Windows!
-        /// <summary>       /// Przesuwanie okna przez przeciąganie za obszar roboczy     /// </summary>
+        /// <summary>
+        /// Przesuwanie okna przez przeciąganie za obszar roboczy
+        /// </summary>
         protected override void WndProc(ref Message m)
         {
             if (m.Msg == 0x0084/*NCHITTEST_MSG*/)

@@ -55,7 +55,7 @@ namespace NV
 
     public enum Kolumny { eZmienna, eWartosc, eTimestamp, eTyp, etypStruktury, eNazwaStruktury, eKomentarz };
 
-    public delegate void Delegat(VariableSniffer NV, int pos, bool czysc, bool widoczny);
+    public delegate void DelegatLabelki(VariableSniffer NV, int pos, bool czysc, bool widoczny);
     public delegate void Delegat_listaZmiennych(VariableSniffer NV, int pos, bool czysc, bool widoczny, bool x);
 
 
@@ -284,7 +284,7 @@ namespace NV
           // marshalled through Invoke; the form has to stay open until the worker finishes, or
           // Invoke throws and the outer catch swallows it.
           this.Invoke(new Delegat_listaZmiennych(listaZmiennych_), NV_Var, 0, true, false, open);//czyści listę zmiennych
-          this.Invoke(new Delegat(labels), NV_Var, 0, true, true);
+          this.Invoke(new DelegatLabelki(labels), NV_Var, 0, true, true);
 
           try
           {
@@ -297,7 +297,7 @@ namespace NV
               // cross-thread call per variable plus one more for the labels.
               this.Invoke(new Delegat_listaZmiennych(listaZmiennych_), NV_Var, i, false, false, open);//dodaje nazwy zmiennych
               i++;
-              this.Invoke(new Delegat(labels), NV_Var, 0, false, true);
+              this.Invoke(new DelegatLabelki(labels), NV_Var, 0, false, true);
             }
           }
           catch
@@ -309,7 +309,7 @@ namespace NV
         // The final call passes widoczny = false, which shows and enables the combo again, and
         // dodajDoOkna = open, so after a dialog load the first entry is also added to the view.
         this.Invoke(new Delegat_listaZmiennych(listaZmiennych_), NV_Var, 0, false, true, open);
-        this.Invoke(new Delegat(labels), NV_Var, 0, false, false);
+        this.Invoke(new DelegatLabelki(labels), NV_Var, 0, false, false);
       }
       catch { }
       // This runs even when loading failed, so the progress panel shown by timer1 is always hidden
@@ -655,7 +655,7 @@ namespace NV
         // Frames received under the old identifier are dropped, so the byte check in
         // timer_PokazZmienne is redone against the new identifier.
         NV_Var.NV_Variables.Frame_List.Clear();
-        this.Invoke(new Delegat(labels), NV_Var, 0, false, false);
+        this.Invoke(new DelegatLabelki(labels), NV_Var, 0, false, false);
       }
     }
 
