@@ -275,10 +275,7 @@ namespace NV
         /// </summary>
         void wyswietl(string stekst, bool czysc, int okno)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append(stekst);
-            sb.Append("\n");
-            string tekst = sb.ToString();
+            string tekst = stekst + "\n";
 
             switch (okno)
             {

@@ -111,47 +111,47 @@ namespace _PLC_pinger
 
             try
             {
-                int allDone = 0;
+                int iloscWStanie = 0;
                 for (int j = 0; j < PLC_List.Count; j++)
                 {
                     if (PLC_List.ElementAt(j).TaskState == PLC_def.TaskStateMachine.Iddle)
                     {
-                        allDone++;
+                        iloscWStanie++;
                     }
                 }
 
                 // When every entry is idle, no check is in flight, so the counter restarts from
                 // zero.
-                if (allDone >= PLC_List.Count)
+                if (iloscWStanie >= PLC_List.Count)
                 {
                     iBusyTasks = 0;
                 }
 
-                allDone = 0;
+                iloscWStanie = 0;
                 for (int j = 0; j < PLC_List.Count; j++)
                 {
                     if (PLC_List.ElementAt(j).TaskState == PLC_def.TaskStateMachine.Busy)
                     {
-                        allDone++;
+                        iloscWStanie++;
                     }
                 }
 
                 // The counter is lowered by at most one per pass, so freed slots return gradually,
                 // one every 500 ms.
-                if (allDone < iBusyTasks && iBusyTasks > 0) { iBusyTasks--; }
+                if (iloscWStanie < iBusyTasks && iBusyTasks > 0) { iBusyTasks--; }
 
-                allDone = 0;
+                iloscWStanie = 0;
                 for (int j = 0; j < PLC_List.Count; j++)
                 {
                     if (PLC_List.ElementAt(j).TaskState == PLC_def.TaskStateMachine.Finished)
                     {
-                        allDone++;
+                        iloscWStanie++;
                     }
                 }
 
                 // A new round starts only after every entry reports Finished. A fast device waits
                 // for the slowest one before it is checked again.
-                if (allDone >= PLC_List.Count)
+                if (iloscWStanie >= PLC_List.Count)
                 {
                     for (int j = 0; j < PLC_List.Count; j++)
                     {
