@@ -374,20 +374,20 @@ namespace NV
             long suma = pack_count_INNE + pack_count_TCP + pack_count_UDP;
             try
             {
-                progressBar_zestawienie_UDP.Value = ogranicz((int)((float)((float)pack_count_UDP / (float)suma) * 1000.0f));
+                progressBar_zestawienie_UDP.Value = ogranicz((int)((float)pack_count_UDP / (float)suma * 1000.0f));
                 label_Zestawienie_udp.Text = "UDP [" + (progressBar_zestawienie_UDP.Value / 10).ToString() + "%]";
                 label_Zestawienie_iloscPakietow_udp.Text = "[" + pack_count_UDP.ToString() + "]";
 
                 // The NV share is relative to UDP packets, not to the total.
-                progressBar_zestawienie_NV.Value = ogranicz((int)((float)((float)pack_count_NV / (float)pack_count_UDP) * 1000.0f));
+                progressBar_zestawienie_NV.Value = ogranicz((int)((float)pack_count_NV / (float)pack_count_UDP * 1000.0f));
                 label_Zestawienie_NV.Text = IxleDor.Properties.Resources.NVsniffer_NVwUDP + "[" + (progressBar_zestawienie_NV.Value / 10).ToString() + "%]";
                 label_Zestawienie_iloscPakietow_nv.Text = "[" + pack_count_NV.ToString() + "]";
 
-                progressBar_zestawienie_TCP.Value = ogranicz((int)((float)((float)pack_count_TCP / (float)suma) * 1000.0f));
+                progressBar_zestawienie_TCP.Value = ogranicz((int)((float)pack_count_TCP / (float)suma * 1000.0f));
                 label_Zestawienie_tcp.Text = "TCP [" + (progressBar_zestawienie_TCP.Value / 10).ToString() + "%]";
                 label_Zestawienie_iloscPakietow_tcp.Text = "[" + pack_count_TCP.ToString() + "]";
 
-                progressBar_zestawienie_INNE.Value = ogranicz((int)((float)((float)pack_count_INNE / (float)suma) * 1000.0f));
+                progressBar_zestawienie_INNE.Value = ogranicz((int)((float)pack_count_INNE / (float)suma * 1000.0f));
                 label_Zestawienie_inne.Text = IxleDor.Properties.Resources.NVsniffer_inne + " [" + (progressBar_zestawienie_INNE.Value/10).ToString() + "%]";
                 label_Zestawienie_iloscPakietow_inne.Text = "[" + pack_count_INNE.ToString() + "]";
             }

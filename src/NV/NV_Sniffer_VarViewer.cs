@@ -602,10 +602,10 @@ namespace NV
             // value is in column 1 and the timestamp in column 2, following the Kolumny order.
             foreach (Variable _Variable in NV_Var.NV_Variables.Var_List)
             {
-              if (_Variable.Name == listView1.Items[i].SubItems[0].Text)
+              if (_Variable.Name == listView1.Items[i].SubItems[(int)Kolumny.eZmienna].Text)
               {
-                listView1.Items[i].SubItems[2].Text = _Variable.Timestamp;
-                listView1.Items[i].SubItems[1].Text = _Variable.Value;
+                listView1.Items[i].SubItems[(int)Kolumny.eTimestamp].Text = _Variable.Timestamp;
+                listView1.Items[i].SubItems[(int)Kolumny.eWartosc].Text = _Variable.Value;
                 break;
               }
             }
@@ -703,7 +703,7 @@ namespace NV
           bool _dodaj = true;
           for (int i = 0; i < listView1.Items.Count; i++)
           {
-            if (listView1.Items[i].SubItems[0].Text == listaZmiennych.SelectedItem.ToString())
+            if (listView1.Items[i].SubItems[(int)Kolumny.eZmienna].Text == listaZmiennych.SelectedItem.ToString())
               _dodaj = false;
           }
 
@@ -748,7 +748,7 @@ namespace NV
               bool _dodaj = true;
               for (int i = 0; i < listView1.Items.Count; i++)
               {
-                if (listView1.Items[i].SubItems[0].Text == _zmiennaTAB[_z])
+                if (listView1.Items[i].SubItems[(int)Kolumny.eZmienna].Text == _zmiennaTAB[_z])
                   _dodaj = false;
               }
 
@@ -915,8 +915,8 @@ namespace NV
       {
         // With nothing selected, SelectedIndices[0] throws and the catch hides the send items, so
         // the menu then offers only the general actions.
-        toolStripTextBox1.Text = listView1.Items[listView1.SelectedIndices[0]].SubItems[1].Text;
-        toolStripMenuItem_NazwaZmiennej.Text = listView1.Items[listView1.SelectedIndices[0]].SubItems[0].Text;
+        toolStripTextBox1.Text = listView1.Items[listView1.SelectedIndices[0]].SubItems[(int)Kolumny.eWartosc].Text;
+        toolStripMenuItem_NazwaZmiennej.Text = listView1.Items[listView1.SelectedIndices[0]].SubItems[(int)Kolumny.eZmienna].Text;
         toolStripMenuItem_wyslijZmienne.Visible = true;
         toolStripTextBox1.Visible = true;
         toolStripMenuItem_NazwaZmiennej.Visible = true;
@@ -936,7 +936,7 @@ namespace NV
       {
         foreach (Variable _Variable in NV_Var.NV_Variables.Var_List)
         {
-          if (listView1.Items[listView1.SelectedIndices[0]].SubItems[0].Text == _Variable.Name)
+          if (listView1.Items[listView1.SelectedIndices[0]].SubItems[(int)Kolumny.eZmienna].Text == _Variable.Name)
           {
             NV_Var.SendFrame(_Variable, toolStripTextBox1.Text);
             break;

@@ -110,29 +110,25 @@ namespace NV
             }
         }
 
-        private Variable _Variable = new Variable();
-        private string Value = null;
         /// <summary>
         /// The variable is found by name; when no name matches, FrameToSend keeps its previous
         /// content and the send still starts.
         /// </summary>
         public void SendFrame(Variable variable, string value)
         {
-            _Variable = variable;
-            Value = value;
             try
             {
                 foreach (Variable variable_2 in NV_Variables.Var_List)
                 {
-                    if (this._Variable.Name == variable_2.Name)
+                    if (variable.Name == variable_2.Name)
                     {
                         // A new Frame built from the stored one, so the edit goes into FrameToSend
                         // and not into Frame_List.
                         NV_Variables.FrameToSend = new Frame(
                             NV_Variables.Frame_List.ElementAt<Frame>(variable_2.FrameNo)
                             );
-                        _Variable.Value = Value;
-                        NV_Variables.VariableToSend = _Variable;
+                        variable.Value = value;
+                        NV_Variables.VariableToSend = variable;
                         break;
                     }
                 }
