@@ -29,7 +29,7 @@ namespace IxleDor
             {
 
                 Process[] processCollection = Process.GetProcessesByName("Gateway");
-                System.IntPtr process = System.IntPtr.Zero;
+                System.IntPtr gatewayWindow = System.IntPtr.Zero;
 
                 IntPtr handle = FindWindow(null, "Error");
                 IntPtr handle1 = FindWindow(null, "B³¹d");
@@ -40,10 +40,10 @@ namespace IxleDor
 
                 foreach (Process p in processCollection)
                 {
-                    process = p.MainWindowHandle;
+                    gatewayWindow = p.MainWindowHandle;
                 }
 
-                if (process != System.IntPtr.Zero && ((handle != System.IntPtr.Zero)
+                if (gatewayWindow != System.IntPtr.Zero && ((handle != System.IntPtr.Zero)
                     || (handle1 != System.IntPtr.Zero)
                     || (handle2 != System.IntPtr.Zero)
                     || (handle3 != System.IntPtr.Zero)

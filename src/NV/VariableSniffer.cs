@@ -1232,13 +1232,13 @@ namespace NV
             {
                 try
                 {
-                    byte[] var_granica;
+                    byte[] bajtyZmiennej;
                     int index=0, index_f=0, index_b=0;
                     int bufI, bufIB;
 
                     foreach (Variable variable in NV_Variables.Var_List)
                     {
-                        var_granica = new byte[NV_Variables.Var_List.ElementAt<Variable>(index).Size];
+                        bajtyZmiennej = new byte[NV_Variables.Var_List.ElementAt<Variable>(index).Size];
 
                         //przypisanie timestamp
                         NV_Variables.Var_List.ElementAt<Variable>(index).Timestamp = NV_Variables.Frame_List.ElementAt<Frame>(index_f).Timestamp;
@@ -1252,7 +1252,7 @@ namespace NV
                             // task_SendFrame later use to patch the value back into a frame.
                             if (i == 0) { bufI = index_f; bufIB = index_b; NV_Variables.Var_List.ElementAt<Variable>(index).FrameSize = NV_Variables.Frame_List.ElementAt<Frame>(index_f).Size; }
 
-                            var_granica[i] = NV_Variables.Frame_List.ElementAt<Frame>(index_f).Data[index_b];
+                            bajtyZmiennej[i] = NV_Variables.Frame_List.ElementAt<Frame>(index_f).Data[index_b];
 
                             if (index_b < NV_Variables.Frame_List.ElementAt<Frame>(index_f).Size) { index_b++; }
 
@@ -1272,7 +1272,7 @@ namespace NV
 
                         // variable.Type comes from the foreach item, which is the same object as
                         // ElementAt(index), so type and target agree.
-                        NV_Variables.Var_List.ElementAt<Variable>(index).Value = convertValue(variable.Type, var_granica);
+                        NV_Variables.Var_List.ElementAt<Variable>(index).Value = convertValue(variable.Type, bajtyZmiennej);
                         index++;
                     }
                 }
