@@ -80,21 +80,16 @@ namespace IxleDor.Tests
 
                 // The type tree keys plain variables by Type and struct members by TypeStruct,
                 // then NameStruct; a member picked there lands in the viewer's list.
-                var pick = new Timer { Interval = 200 };
                 string[] tops = null, inStruct = null;
-                pick.Tick += (s, e) =>
+                TestEnvironment.WhenOpen<NV_VarViewer_TreeView>(dialog =>
                 {
-                    var dialog = Application.OpenForms.OfType<NV_VarViewer_TreeView>().FirstOrDefault();
-                    if (dialog == null) return;
-                    pick.Stop();
                     var tree = NvSnifferTests.Field<TreeView>(dialog, "treeView1");
                     tops = tree.Nodes.Cast<TreeNode>().Select(n => n.Name + ":" + n.Nodes.Count).ToArray();
                     TreeNode s1 = tree.Nodes["MyStruct"].Nodes["S1"];
                     inStruct = s1.Nodes.Cast<TreeNode>().Select(n => n.Name).ToArray();
                     tree.SelectedNode = s1.Nodes["_S1_a"];
                     dialog.DialogResult = DialogResult.OK;
-                };
-                pick.Start();
+                });
                 typeof(NV_Sniffer_VarViewer).GetMethod("buttonDodajZmienne_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewer, new object[] { null, EventArgs.Empty });
                 Assert.Equal(new[] { "BOOL:1", "INT:1", "REAL:1", "STRING:1", "TIME:1", "DT:1", "MyStruct:1" }, tops);
                 Assert.Equal(new[] { "_S1_a", "_S1_b" }, inStruct);
@@ -170,16 +165,11 @@ namespace IxleDor.Tests
             }
 
             // The timeout dialog takes every number it lets through.
-            var wpisz = new Timer { Interval = 200 };
-            wpisz.Tick += (s, e) =>
+            TestEnvironment.WhenOpen<NV_Sniffer_COBID>(okno =>
             {
-                var okno = Application.OpenForms.OfType<NV_Sniffer_COBID>().FirstOrDefault();
-                if (okno == null) return;
-                wpisz.Stop();
                 NvSnifferTests.Field<RichTextBox>(okno, "richTextBox1").Text = "40000";
                 okno.DialogResult = DialogResult.OK;
-            };
-            wpisz.Start();
+            });
             nv.nvTimeout();
             Assert.Equal(40000, nv.NV_Variables.Timeout);
             nv.KillTasks();

@@ -51,6 +51,23 @@ namespace IxleDor.Tests
             return Application.OpenForms.OfType<T>().LastOrDefault();
         }
 
+        /// <summary>
+        /// Hands the first window of type T to open (a modal dialog the code under test shows and
+        /// waits on) to the action, once.
+        /// </summary>
+        public static void WhenOpen<T>(Action<T> act) where T : Form
+        {
+            var zegar = new Timer { Interval = 200 };
+            zegar.Tick += (s, e) =>
+            {
+                T okno = OpenForm<T>();
+                if (okno == null) return;
+                zegar.Stop();
+                act(okno);
+            };
+            zegar.Start();
+        }
+
         public static string DataFile(string name)
         {
             return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", name);

@@ -30,17 +30,12 @@ namespace IxleDor.Tests
             TestEnvironment.Init();
             var handler = typeof(global::IxleDor.IxleDor).Assembly.GetType("IxleDor.Program").GetMethod("Application_ThreadException", BindingFlags.NonPublic | BindingFlags.Static);
             string shown = null;
-            var zamknij = new Timer { Interval = 200 };
-            zamknij.Tick += (s, e) =>
+            TestEnvironment.WhenOpen<ThreadExceptionDialog>(okno =>
             {
-                var okno = Application.OpenForms.OfType<ThreadExceptionDialog>().FirstOrDefault();
-                if (okno == null) return;
                 shown = string.Join(" ", okno.Controls.Cast<Control>().Select(c => c.Text));
                 okno.DialogResult = DialogResult.Cancel;
-            };
-            zamknij.Start();
+            });
             handler.Invoke(null, new object[] { null, new System.Threading.ThreadExceptionEventArgs(new InvalidOperationException("blad-okna")) });
-            zamknij.Stop();
             Assert.Contains("blad-okna", shown);
         }
 
